@@ -1,0 +1,159 @@
+using System.Runtime.InteropServices;
+using System;
+
+namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
+{
+    /// <summary>
+    /// <summary lang="en">_RdOverView</summary>
+    /// <summary lang="jp">_RdOverView</summary>
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+    public struct RdOverView
+    {
+        /// <summary>Common Name</summary>
+        [MarshalAs(UnmanagedType.ByValArray, ArraySubType = UnmanagedType.I1, SizeConst = 8)]
+        internal byte[] commonName;
+
+        /// <summary>Item Name</summary>
+        [MarshalAs(UnmanagedType.ByValArray, ArraySubType = UnmanagedType.I1, SizeConst = 8)]
+        internal byte[] itemName;
+
+        /// <summary>Array number (the first dimension of an array)</summary>
+        ushort array1;
+
+        /// <summary>Array number (the second dimension of an array)</summary>
+        ushort array2;
+
+        /// <summary>Position </summary>
+        byte xPosition, yPosition;
+
+        /// <summary>Common Name</summary>
+        public String CommonName
+        {
+            // Unlike the unit group record, an unset name reads here as null, so callers must
+            // check for null.
+            get 
+            {
+                byte[] byteArrayValue = this.commonName;
+                if (byteArrayValue == null)
+                {
+                    return null;
+                }
+                return InnerCommon.DataMarshal.ByteArrayToString(byteArrayValue); 
+            }
+            set 
+            {
+                // A fresh array is allocated so struct copies never share the written buffer. The
+                // length must equal SizeConst = 8.
+                byte[] byteArrayValue = new byte[8];
+                this.commonName = byteArrayValue;
+                InnerCommon.DataMarshal.StringToByteArray(value, byteArrayValue); 
+            }
+        }
+
+        /// <summary>Item Name</summary>
+        public String ItemName
+        {
+            get 
+            {
+                byte[] byteArrayValue = this.itemName;
+                if (byteArrayValue == null)
+                {
+                    return null;
+                }
+                return InnerCommon.DataMarshal.ByteArrayToString(byteArrayValue); 
+            }
+            set 
+            {
+                // Must match SizeConst = 8 on itemName.
+                byte[] byteArrayValue = new byte[8];
+                this.itemName = byteArrayValue;
+                InnerCommon.DataMarshal.StringToByteArray(value, byteArrayValue); 
+            }
+        }
+
+        /// <summary>Array number (the first dimension of an array)</summary>
+        public ushort Array1
+        {
+            get { return array1; }
+            set { array1 = value; }
+        }
+        /// <summary>Array number (the second dimension of an array)</summary>
+        public ushort Array2
+        {
+            get { return array2; }
+            set { array2 = value; }
+        }
+        /// <summary>Position </summary>
+        public byte XPosition
+        {
+            get { return xPosition; }
+            set { xPosition = value; }
+        }
+        /// <summary>Position </summary>
+        public byte YPosition
+        {
+            get { return yPosition; }
+            set { yPosition = value; }
+        }
+
+        /// <summary>
+        /// Serves as a hash function for a particular type.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            // The hash reads the raw arrays directly, so it gives the same value as the
+            // null-returning getters without creating empty strings.
+            int result8; int result9; int result10;
+
+            byte[] str1 = commonName;
+            if (str1 == null)
+            {
+                result10 = 0;
+            }
+            else
+            {
+                result10 = InnerCommon.DataMarshal.ByteArrayToString(str1).GetHashCode();
+            }
+            byte[] str2 = itemName;
+            if (str2 == null)
+            {
+                result9 = 0;
+            }
+            else
+            {
+                result9 = InnerCommon.DataMarshal.ByteArrayToString(str2).GetHashCode();
+            }
+            ushort temp1_1 = array1;
+            ushort temp1_2 = array2;
+
+            byte temp2_2 = xPosition;
+            byte temp2_1 = yPosition;
+
+            // Small unsigned values hash to themselves, so positions collide easily. For example,
+            // x = 2, y = 3 gives 2 ^ 3 = 1, the same result as x = 0, y = 1.
+            int temp2 = temp2_1.GetHashCode() ^ temp2_2.GetHashCode();
+            int temp1 = temp1_2.GetHashCode() ^ temp2;
+
+            // Array indices go into the same XOR chain. Array1 = Array2 = 5 contribute 5 ^ 5 = 0.
+            result8 = temp1_1.GetHashCode() ^ temp1;
+            return result8 ^ result9 ^ result10;
+        }
+
+        /// <summary>
+        /// Overloaded方法
+        /// </summary>
+        public static bool operator == (RdOverView arg1, RdOverView arg2) 
+        {
+            return arg1.Equals(arg2);
+        }
+
+        /// <summary>
+        /// Overloaded方法
+        /// </summary>
+        public static bool operator != (RdOverView arg1, RdOverView arg2) 
+        {
+            return !(arg1.Equals(arg2));
+        }
+    }
+}

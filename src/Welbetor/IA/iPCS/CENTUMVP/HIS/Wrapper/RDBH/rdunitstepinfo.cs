@@ -1,0 +1,146 @@
+using System.Runtime.InteropServices;
+using System;
+
+namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
+{
+    /// <summary>
+    /// <summary lang="en">_RdUnitStepInfo</summary>
+    /// <summary lang="jp">_RdUnitStepInfo</summary>
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
+    public struct RdUnitStepInfo
+    {
+        /// <summary>
+        /// <summary lang="en">Step number</summary>
+        /// <summary lang="jp">ステップ番号</summary>
+        /// </summary>
+        ushort stepNo;
+
+        /// <summary>
+        /// <summary lang="en">Status information</summary>
+        /// <summary lang="jp">ステータス情報</summary>
+        /// </summary>
+        ushort stepAtr;
+
+        /// <summary>
+        /// <summary lang="en">Unit number</summary>
+        /// <summary lang="jp">ユニット番号</summary>
+        /// </summary>
+        ushort unitRcpNo;
+
+        /// <summary>
+        /// <summary lang="en">not use</summary>
+        /// <summary lang="jp">not use</summary>
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValArray,ArraySubType = UnmanagedType.I1, SizeConst = 2)]
+        byte[] dummy;
+
+        /// <summary>
+        /// <summary lang="en">Step comment</summary>
+        /// <summary lang="jp">ステップコメント</summary>
+        /// </summary>
+        [MarshalAs(UnmanagedType.ByValArray, ArraySubType = UnmanagedType.I1, SizeConst = 64)]
+        internal byte[] stepComment;
+
+        /// <summary>
+        /// <summary lang="en">Step number</summary>
+        /// <summary lang="jp">ステップ番号</summary>
+        /// </summary>
+        public ushort StepNo
+        {
+            get { return stepNo; }
+            set { stepNo = value; }
+        }
+
+        /// <summary>
+        /// <summary lang="en">Status information</summary>
+        /// <summary lang="jp">ステータス情報</summary>
+        /// </summary>
+        public ushort StepAtr
+        {
+            get { return stepAtr; }
+            set { stepAtr = value; }
+        }
+
+        /// <summary>
+        /// <summary lang="en">Unit number</summary>
+        /// <summary lang="jp">ユニット番号</summary>
+        /// </summary>
+        public ushort UnitRcpNo
+        {
+            get { return unitRcpNo; }
+            set { unitRcpNo = value; }
+        }
+
+        /// <summary>
+        /// <summary lang="en">Step comment</summary>
+        /// <summary lang="jp">ステップコメント</summary>
+        /// </summary>
+        public String StepComment
+        {
+            // An unset comment reads as null, not as an empty string.
+            get 
+            {
+                byte[] byteArrayValue = this.stepComment;
+                if (byteArrayValue == null)
+                {
+                    return null;
+                }
+                return InnerCommon.DataMarshal.ByteArrayToString(byteArrayValue); 
+            }
+            set 
+            {
+                // Must match SizeConst = 64 on stepComment. A new array is allocated so earlier
+                // copies are unaffected.
+                byte[] byteArrayValue = new byte[64];
+                this.stepComment = byteArrayValue;
+                InnerCommon.DataMarshal.StringToByteArray(value, byteArrayValue); 
+            }
+        }
+
+        /// <summary>
+        /// Serves as a hash function for a particular type.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            int result36;
+
+            // A null comment adds 0. Otherwise the decoded text's hash is used.
+            byte[] temp = stepComment;
+            if (temp == null)
+            {
+                result36 = 0;
+            }
+            else
+            {
+                result36 = InnerCommon.DataMarshal.ByteArrayToString(temp).GetHashCode();
+            }
+
+            ushort temp1_1 = stepNo;
+            ushort temp1_2 = stepAtr;
+            ushort temp1_3 = unitRcpNo;
+
+            // The three ushort fields hash to their own values and are XORed together. For
+            // example, stepNo = 1, stepAtr = 2, unitRcpNo = 3 gives 1 ^ 2 ^ 3 = 0.
+            int temp1 = temp1_3.GetHashCode() ^ temp1_2.GetHashCode();
+
+            return temp1_1.GetHashCode() ^ temp1 ^ result36;
+        }
+
+        /// <summary>
+        /// Overloaded方法
+        /// </summary>
+        public static bool operator == (RdUnitStepInfo arg1, RdUnitStepInfo arg2) 
+        {
+            return arg1.Equals(arg2);
+        }
+
+        /// <summary>
+        /// Overloaded方法
+        /// </summary>
+        public static bool operator != (RdUnitStepInfo arg1, RdUnitStepInfo arg2) 
+        {
+            return !(arg1.Equals(arg2));
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+
+namespace msclr.interop
+{
+    /// <summary>
+    /// RdBlockItemのマネージドクラス
+    /// </summary>
+    internal class RdBlockItemMarshaler : context_node_base, IDisposable
+    {
+        //curduyの処理で作り出したデータのためポインタの解放方法をWrapper側と合わせる
+        private unsafe _RdBlockItem* toPtr = null;
+        private readonly marshal_context context = new marshal_context();
+
+        private void cleanup()
+        {
+            cleanup_unmanaged();
+        }
+        /// <summary>
+        /// toPtr is nulled after deletion, which makes repeat calls harmless.
+        /// </summary>
+        private unsafe void cleanup_unmanaged()
+        {
+            if (toPtr != null)
+            {
+                // Released with the 8-byte record size through the same delete used by the native
+                // side.
+                Module1.delete(toPtr, 8u);
+                toPtr = null;
+            }
+        }
+
+        /// <summary>
+        ///  デストラクタ相当の処理(overrideしてはいけない)
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        virtual protected void Dispose(Boolean disposing)
+        {
+            if (disposing)
+            {
+                // デストラクタからの呼び出しのときの処理
+                try
+                {
+                    // The context is disposed in finally, so it is released even when cleanup
+                    // throws.
+                    cleanup();
+                }
+                finally
+                {
+                    ((IDisposable)context).Dispose();
+                }
+            }
+            else
+            {
+                // ファイナライザ内での呼び出しの時の処理する場合はここに記述。
+                // アンマネージリソースを破棄。
+                cleanup();
+            }
+            return;
+        }
+
+        /// <summary>
+        /// ファイナライザ
+        /// </summary>
+        ~RdBlockItemMarshaler()
+        {
+            // Only native memory is released here; the managed context is not touched from the
+            // finalizer.
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// デストラクタ
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            // Cleanup is done, so the finalizer is not needed.
+            GC.SuppressFinalize(this);
+            return;
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper;
+
+namespace msclr.interop
+{
+    internal class RdFunctionHandle : context_node_base , IDisposable
+    {
+        #region フィールド, プロパティ
+        // フィールド, プロパティ - * 
+        unsafe private _RdFunction* toPtr;
+        
+        #endregion
+
+
+        #region 非公開 メソッド
+        // 非公開 メソッド - *
+
+        private void disposeAll()
+        {
+            disposeUnmanaged();
+        }
+
+        private unsafe void disposeUnmanaged()
+        {
+            _RdFunction* loc1;
+
+            loc1 = this.toPtr;
+            if (loc1 != null)
+            {
+                // 320 is the native size of _RdFunction: 64 bytes of para plus 64 x 4 bytes of
+                // error codes.
+                Module1.delete((void*)loc1, 320);
+                // Clearing the pointer makes a second Dispose a no-op.
+                this.toPtr = null;
+
+            }
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+        {
+            // Both paths free only native memory, so the result is the same either way.
+            if (disposing == true)
+            {
+                disposeUnmanaged();
+                return;
+            }
+
+            disposeUnmanaged();
+        }
+        #endregion
+
+    
+        #region メソッド
+        // メソッド - Public
+
+        ///<summary>  デストラクタ。 </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+
+using msclr.interop;
+
+namespace msclr.interop
+{
+    /// <summary>
+    /// RdInitReadReqのマネージドクラス
+    /// </summary>
+    internal class RdInitReadReqMarshaler : context_node_base, IDisposable
+    {
+        //curduyの処理で作り出したデータのためポインタの解放方法をWrapper側と合わせる
+        private unsafe _RdInitReadReq* toPtr = null;
+        private readonly marshal_context context = new marshal_context();
+
+        private void cleanup()
+        {
+            cleanup_unmanaged();
+        }
+        private unsafe void cleanup_unmanaged()
+        {
+            // toPtr is cleared after deletion, so cleanup can run again safely.
+            if (toPtr != null)
+            {
+                // Released with the 16-byte record size through Module1.delete.
+                Module1.delete(toPtr, 16u);
+                toPtr = null;
+            }
+        }
+
+        /// <summary>
+        ///  デストラクタ相当の処理(overrideしてはいけない)
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        virtual protected void Dispose(Boolean disposing)
+        {
+            if (disposing)
+            {
+                // デストラクタからの呼び出しのときの処理
+                try
+                {
+                    // The context is disposed in finally even if cleanup throws.
+                    cleanup();
+                }
+                finally
+                {
+                    ((IDisposable)context).Dispose();
+                }
+            }
+            else
+            {
+                // ファイナライザ内での呼び出しの時の処理する場合はここに記述。
+                // アンマネージリソースを破棄。
+                cleanup();
+            }
+            return;
+        }
+
+        /// <summary>
+        /// ファイナライザ
+        /// </summary>
+        ~RdInitReadReqMarshaler()
+        {
+            // Only native memory is released from the finalizer.
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// デストラクタ
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            return;
+        }
+    }
+}

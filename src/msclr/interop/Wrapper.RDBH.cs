@@ -1,0 +1,763 @@
+using System;
+using System.Runtime.InteropServices;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.PDBH;
+using Welbetor.IA.iPCS.Platform.Infra.Common.Logger;
+using System.Reflection;
+using System.Threading;
+
+namespace msclr.interop
+{
+	internal class UnitReadRequestHandle : context_node_base, IDisposable
+	{
+		private unsafe _RdUnitReadReq* toPtr;
+		private readonly marshal_context context;
+
+		~UnitReadRequestHandle()
+		{
+			Dispose(false);
+		}
+
+		private unsafe void FreePointer()
+		{
+			if (toPtr != null)
+			{
+				// The request buffer is released through the native deleter with its size, 24
+				// bytes, and the pointer is cleared so a second Dispose or the finalizer never
+				// frees it twice.
+				NativeMethods.Delete(toPtr, 24u);
+				toPtr = null;
+			}
+		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			// Only on explicit dispose is the managed marshal_context disposed; from the finalizer
+			// it may already be collected, so just the native pointer is released.
+			if (disposing)
+			{
+				try
+				{
+					FreePointer();
+				}
+				finally
+				{
+					((IDisposable)context).Dispose();
+				}
+			}
+			else
+			{
+				FreePointer();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+
+	internal class ReadAnsHandle : context_node_base, IDisposable
+	{
+		private unsafe _RdReadAns* toPtr;
+
+		~ReadAnsHandle()
+		{
+			Dispose(false);
+		}
+
+		private unsafe void FreePointer()
+		{
+			if (toPtr != null)
+			{
+				// As in the request handle, clearing the pointer after the sized delete makes
+				// repeated disposal harmless.
+				NativeMethods.Delete(toPtr, 24u);
+				toPtr = null;
+			}
+		}
+
+		protected virtual void Dispose(bool disposing)
+		{
+			FreePointer();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}
+
+namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
+{
+	/// <summary>
+	/// Layout mirrors the native read answer: a value union, return code, type code, size, flag and
+	/// two padding bytes, so field order and sizes must not change.
+	/// </summary>
+	public struct RdReadAns
+	{
+		FcDbDataValue rd;
+		ushort rtncode;
+		byte type;
+		byte size;
+		ushort flag;
+		[MarshalAs(UnmanagedType.ByValArray, SizeConst = 2)]
+		byte[] dummy;
+
+		public object Rd
+		{
+			get
+			{
+				// The stored type byte chooses how the raw value union is read back, so Type must
+				// be set to match the value written.
+				return rd.GetValueObject((ValueTypeCode)type);
+			}
+			set
+			{
+				// Setting null leaves the current value unchanged.
+				if (value != null)
+					rd.SetValueObject(value);
+			}
+		}
+		public ulong Rtncode
+		{
+			set
+			{
+				// Only the low 16 bits are kept; a code of 0x10001 is stored as 1.
+				rtncode = (ushort)value;
+			}
+		}
+		public byte Type
+		{
+			get
+			{
+				return type;
+			}
+			set
+			{
+				type = value;
+			}
+		}
+		public byte Size
+		{
+			get
+			{
+				return size;
+			}
+			set
+			{
+				size = value;
+			}
+		}
+		public ushort Flag
+		{
+			get
+			{
+				return flag;
+			}
+			set
+			{
+				flag = value;
+			}
+		}
+
+		/// <summary>
+		/// The value union is left out of the hash, so answers differing only in value share a hash
+		/// code.
+		/// </summary>
+		public override int GetHashCode()
+		{
+			return rtncode.GetHashCode() ^ type.GetHashCode() ^ size.GetHashCode() ^ flag.GetHashCode();
+		}
+		public static bool operator == (RdReadAns arg1 , RdReadAns arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (RdReadAns arg1 , RdReadAns arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+
+	class RdbhCommon : IRdbhCommon
+	{
+		private IntPtr rdbhPointer;
+		private string rdbhProjectName;
+		private int rdbhOption;
+		private bool disposed;
+
+		public RdbhCommon(string projectName, int option)
+		{
+			rdbhProjectName = projectName;
+			rdbhOption = option ;
+			disposed = false;
+		}
+		public RdbhCommon()
+		{
+			rdbhProjectName = "";
+			rdbhOption = 0;
+			disposed = false;
+		}
+		~RdbhCommon()
+		{
+			Dispose(false);
+		}
+		private unsafe void CloseRdbh()
+		{
+			// Closing is skipped when no session is open, and the pointer is reset afterwards so
+			// both Dispose and the finalizer can call this without closing twice.
+			if (IntPtr.Zero != rdbhPointer)
+			{
+				NativeMethods.RdClose((_Rdbh*)rdbhPointer.ToPointer());
+				rdbhPointer = IntPtr.Zero;
+			}
+		}
+		/// <summary>
+		/// The native session is closed on both paths because it is unmanaged; only the explicit
+		/// path marks the object disposed.
+		/// </summary>
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				CloseRdbh();
+				disposed = true;
+			}
+			else
+			{
+				CloseRdbh();
+			}
+		}
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+
+	/// <summary>
+	/// Rd asynchronous service wrapper class
+	/// </summary>
+	public class RdbhAsynchronous : IRdbhAsynchronous
+	{
+		private bool disposed;
+		private RdbhCommon Common;
+		/// <summary>
+		/// unmanage Ans image
+		/// </summary>
+		private unsafe _RdReadAns* unmanageAnsImage;
+
+		/// <summary>
+		/// user communication return structure
+		/// </summary>
+		private RdReadAns[] userReadAns;
+
+		public unsafe RdbhAsynchronous(string projectName, int option, EventWaitHandle hEvent)
+		{
+			//Throw exceptions if the parameters are invalid
+			if (hEvent == null)
+			{
+				ArgumentNullException ms = new ArgumentNullException("hEvent");
+				// The function name and message go to the native logger as ANSI strings in
+				// unmanaged memory; each buffer is freed right after WriteLog returns, before the
+				// exception is thrown.
+				IntPtr funcNamePointer = Marshal.StringToHGlobalAnsi(GetType().Name + "." + MethodBase.GetCurrentMethod().Name);
+				IntPtr msPointer = Marshal.StringToHGlobalAnsi(ms.Message);
+				NativeMethods.WriteLog(LogType.ERR_LOG, RDBHErrorCode.RdbhErrReqPara, (sbyte*)funcNamePointer.ToPointer(), (sbyte*)msPointer.ToPointer());
+				Marshal.FreeHGlobal(funcNamePointer);
+				Marshal.FreeHGlobal(msPointer);
+				throw ms;
+			}
+
+			Common = new RdbhCommon(projectName, option);
+			IntPtr rdbhPointer = Common.RdbhPointer;
+			//Gets the event handle for asynchronous communication from the rdbh structure
+			IntPtr h = (IntPtr)NativeMethods.RdGetEventHandle((_Rdbh*)rdbhPointer.ToPointer());
+			// A zero handle means the session has no event for asynchronous replies, so
+			// construction fails rather than leaving the caller waiting on an event that never
+			// fires.
+			if (IntPtr.Zero == h)
+			{
+				InvalidOperationException ex = new InvalidOperationException("RdbhAsynchronous");
+				//Write Log
+				IntPtr funcNamePointer = Marshal.StringToHGlobalAnsi(GetType().Name + "." + MethodBase.GetCurrentMethod().Name);
+				IntPtr exPointer = Marshal.StringToHGlobalAnsi(ex.Message);
+				NativeMethods.WriteLog(LogType.ERR_LOG, RDBHErrorCode.RdbhErrReqPara, (sbyte*)funcNamePointer.ToPointer(), (sbyte*)exPointer.ToPointer());
+				Marshal.FreeHGlobal(funcNamePointer);
+				Marshal.FreeHGlobal(exPointer);
+				throw ex;
+			}
+
+			//Covert the memory address to be a safety handle.
+			Microsoft.Win32.SafeHandles.SafeWaitHandle shWaitHandle = new Microsoft.Win32.SafeHandles.SafeWaitHandle(h, true);
+			// Ownership of the native event handle passes to the caller's wait handle; the
+			// SafeWaitHandle is created with ownsHandle true, so disposing hEvent closes it and
+			// nothing here may close it again.
+			hEvent.SafeWaitHandle = shWaitHandle;
+		}
+
+		public RdbhAsynchronous()
+		{
+			Common = new RdbhCommon();
+		}
+
+		~RdbhAsynchronous()
+		{
+			Dispose(false);
+		}
+
+		private unsafe void FreeReadParame()
+		{
+			//Release user return structure
+			if (unmanageAnsImage != null)
+			{
+				// The answer image is freed with the native operator delete, and the field is
+				// nulled so later frees do nothing.
+				NativeMethods.OperatorDelete(unmanageAnsImage);
+				unmanageAnsImage = null;
+			}
+		}
+
+		/// <summary>
+		/// The answer buffer is released before the session it belongs to is closed.
+		/// </summary>
+		private void FreeResources()
+		{
+			FreeReadParame();
+			// Common can be null when a constructor threw before it was assigned and the finalizer
+			// still runs.
+			if (Common != null)
+				Common.Dispose();
+		}
+
+		/// <summary>
+		/// Cleanup is identical on both paths; only explicit disposal records that the object is
+		/// disposed.
+		/// </summary>
+		protected virtual void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				FreeResources();
+				disposed = true;
+			}
+			else
+			{
+				FreeResources();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+		}
+	}
+
+	/// <summary>
+	/// The two padding bytes put status at offset 4, matching a native layout where the 16-bit
+	/// value is padded to 4 bytes; the struct is 8 bytes in total.
+	/// </summary>
+	public struct I16Status
+	{
+		short value;
+		byte dummy1_1;
+		byte dummy1_2;
+		uint status;
+
+		public short Value
+		{
+			get
+			{
+				return value ;
+			}
+			set
+			{
+				this.value = value;
+			}
+		}
+
+		public uint Status
+		{
+			get
+			{
+				return status;
+			}
+			set
+			{
+				status = value;
+			}
+		}
+		public override int GetHashCode()
+		{
+			return status.GetHashCode() ^ value.GetHashCode() ;
+		}
+		public static bool operator == (I16Status arg1 , I16Status arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (I16Status arg1 , I16Status arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+
+	/// <summary>
+	/// Same 8-byte layout as I16Status with an unsigned value.
+	/// </summary>
+	public struct U16Status
+	{
+		ushort value;
+		byte dummy1_1;
+		byte dummy1_2;
+		uint status;
+
+		public ushort Value
+		{
+			get
+			{
+				return value ;
+			}
+			set
+			{
+				this.value = value;
+			}
+		}
+
+		public uint Status
+		{
+			get
+			{
+				return status;
+			}
+			set
+			{
+				status = value;
+			}
+		}
+
+		public override int GetHashCode()
+		{
+			return status.GetHashCode() ^ value.GetHashCode() ;
+		}
+		public static bool operator == (U16Status arg1 , U16Status arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (U16Status arg1 , U16Status arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+
+	public struct I32Status
+	{
+		int value;
+		uint status;
+
+		public int Value
+		{
+			get
+			{
+				return value ;
+			}
+			set
+			{
+				this.value = value;
+			}
+		}
+
+		public uint Status
+		{
+			get
+			{
+				return status;
+			}
+			set
+			{
+				status = value;
+			}
+		}
+		public override int GetHashCode()
+		{
+			return status.GetHashCode() ^ value.GetHashCode() ;
+		}
+		public static bool operator == (I32Status arg1 , I32Status arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (I32Status arg1 , I32Status arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+
+	public struct U32Status
+	{
+		uint value;
+		uint status;
+
+		public uint Value
+		{
+			get
+			{
+				return value ;
+			}
+			set
+			{
+				this.value = value;
+			}
+		}
+
+		public uint Status
+		{
+			get
+			{
+				return status;
+			}
+			set
+			{
+				status = value;
+			}
+		}
+		public override int GetHashCode()
+		{
+			return status.GetHashCode() ^ value.GetHashCode() ;
+		}
+		public static bool operator == (U32Status arg1 , U32Status arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (U32Status arg1 , U32Status arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+
+	public struct F32Status
+	{
+		float value;
+		uint status;
+
+		public float Value
+		{
+			get
+			{
+				return value ;
+			}
+			set
+			{
+				this.value = value;
+			}
+		}
+
+		public uint Status
+		{
+			get
+			{
+				return status;
+			}
+			set
+			{
+				status = value;
+			}
+		}
+		public override int GetHashCode()
+		{
+			return status.GetHashCode() ^ value.GetHashCode() ;
+		}
+		public static bool operator == (F32Status arg1 , F32Status arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (F32Status arg1 , F32Status arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+
+	/// <summary>
+	/// The four trailing padding bytes round the struct from 12 to 16 bytes to match the native
+	/// size.
+	/// </summary>
+	public struct F64Status
+	{
+		double value;
+		uint status;
+		byte dummy1_1;
+		byte dummy1_2;
+		byte dummy1_3;
+		byte dummy1_4;
+
+		public double Value
+		{
+			get
+			{
+				return value ;
+			}
+			set
+			{
+				this.value = value;
+			}
+		}
+
+		public uint Status
+		{
+			get
+			{
+				return status;
+			}
+			set
+			{
+				status = value;
+			}
+		}
+		public override int GetHashCode()
+		{
+			return status.GetHashCode() ^ value.GetHashCode() ;
+		}
+		public static bool operator == (F64Status arg1 , F64Status arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (F64Status arg1 , F64Status arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+
+	/// <summary>
+	/// Value and status come first, followed by the high and low scale limits, giving a 16-byte
+	/// layout.
+	/// </summary>
+	public struct F32SRStatus
+	{
+		float value;
+		uint status;
+		float scaleHi;
+		float scaleLow;
+
+		public float Value
+		{
+			get
+			{
+				return value ;
+			}
+			set
+			{
+				this.value = value;
+			}
+		}
+
+		public uint Status
+		{
+			get
+			{
+				return status;
+			}
+			set
+			{
+				status = value;
+			}
+		}
+
+		public float ScaleHi
+		{
+			get
+			{
+				return scaleHi ;
+			}
+			set
+			{
+				scaleHi = value;
+			}
+		}
+
+		public float ScaleLow
+		{
+			get
+			{
+				return scaleLow;
+			}
+			set
+			{
+				scaleLow = value;
+			}
+		}
+
+		public override int GetHashCode()
+		{
+			return status.GetHashCode() ^ scaleHi.GetHashCode() ^ scaleLow.GetHashCode() ^ value.GetHashCode() ;
+		}
+		public static bool operator == (F32SRStatus arg1 , F32SRStatus arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (F32SRStatus arg1 , F32SRStatus arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+
+	/// <summary>
+	/// Count and time stamp are 16 bits each and fill the first 4 bytes ahead of the status word.
+	/// </summary>
+	public struct CounterSet
+	{
+		ushort count;
+		ushort timeStamp;
+		uint status;
+
+		public ushort Count
+		{
+			get
+			{
+				return count ;
+			}
+			set
+			{
+				count = value;
+			}
+		}
+
+		public ushort TimeStamp
+		{
+			get
+			{
+				return timeStamp;
+			}
+			set
+			{
+				timeStamp = value;
+			}
+		}
+
+		public uint Status
+		{
+			get
+			{
+				return status;
+			}
+			set
+			{
+				status = value;
+			}
+		}
+
+		public override int GetHashCode()
+		{
+			return status.GetHashCode() ^ timeStamp.GetHashCode() ^ count.GetHashCode() ;
+		}
+		public static bool operator == (CounterSet arg1 , CounterSet arg2)
+		{
+			return arg1.Equals(arg2);
+		}
+		public static bool operator != (CounterSet arg1 , CounterSet arg2)
+		{
+			return !arg1.Equals(arg2);
+		}
+	}
+}
