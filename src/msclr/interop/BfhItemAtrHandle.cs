@@ -7,6 +7,16 @@ namespace msclr.interop
         // Instance variables
         private unsafe _BfhItemAtr* toPtr = null;
 
+        /// <summary>
+        /// 項目属性 1 件の応答領域を確保する。
+        /// </summary>
+        /// <param name="to_object">確保した領域を受け取るポインタ</param>
+        public unsafe BfhItemAtrHandle(_BfhItemAtr** to_object)
+        {
+            this.toPtr = allocate<_BfhItemAtr>(1);
+            *to_object = this.toPtr;
+        }
+
         private void ThisDtor()
         {
             this.MarshalCleanUp();

@@ -13,6 +13,22 @@ using System.Runtime.InteropServices;
         #endregion
 
 
+        #region コンストラクタ, デストラクタ
+        // コンストラクタ, デストラクタ - Publicなコンストラクタ・デストラクタ
+
+        /// <summary>
+        /// size バイトのネイティブ領域を確保し、0 で埋める。
+        /// </summary>
+        /// <param name="to_object">確保した領域を受け取るポインタ</param>
+        /// <param name="size">バイト数</param>
+        public unsafe NativeByteBuffer(SByte** to_object, int size)
+        {
+            this._ptr = allocate<SByte>(size);
+            *to_object = this._ptr;
+        }
+        #endregion
+
+
         #region 非公開 メソッド
         // 非公開 メソッド - *
 

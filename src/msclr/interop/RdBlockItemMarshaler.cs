@@ -1,4 +1,6 @@
 using System;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 
 namespace msclr.interop
 {
@@ -10,6 +12,22 @@ namespace msclr.interop
         //curduyの処理で作り出したデータのためポインタの解放方法をWrapper側と合わせる
         private unsafe _RdBlockItem* toPtr = null;
         private readonly marshal_context context = new marshal_context();
+
+        /// <summary>
+        /// RdBlockItem からネイティブの _RdBlockItem を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdBlockItem を受け取るポインタ</param>
+        /// <param name="from_object">RdBlockItem</param>
+        public unsafe RdBlockItemMarshaler(_RdBlockItem** to_object, RdBlockItem* from_object)
+        {
+            checkName(from_object->CommonName, Resource.InvalidOperationException_NullCommonName, "CommonName", Constants.MaxCommonBlockNameLength);
+            checkName(from_object->ItemName, Resource.InvalidOperationException_NullItemName, "ItemName", Constants.MaxItemNameLength);
+
+            this.toPtr = allocate<_RdBlockItem>(1);
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->commonName, from_object->CommonName));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->itemName, from_object->ItemName));
+            *to_object = this.toPtr;
+        }
 
         private void cleanup()
         {

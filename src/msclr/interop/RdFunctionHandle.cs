@@ -3,6 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
 
 namespace msclr.interop
 {
@@ -12,6 +13,32 @@ namespace msclr.interop
         // フィールド, プロパティ - * 
         unsafe private _RdFunction* toPtr;
         
+        #endregion
+
+
+        #region コンストラクタ, デストラクタ
+        // コンストラクタ, デストラクタ - Publicなコンストラクタ・デストラクタ
+
+        /// <summary>
+        /// RdFunction からネイティブの _RdFunction を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdFunction を受け取るポインタ</param>
+        /// <param name="from_object">RdFunction</param>
+        public unsafe RdFunctionHandle(_RdFunction** to_object, RdFunction* from_object)
+        {
+            this.toPtr = allocate<_RdFunction>(1);
+            byte[] para = from_object->Para;
+            for (int i = 0; para != null && i < para.Length && i < Constants.RDFuncMaxNum; i++)
+            {
+                this.toPtr->para[i] = para[i];
+            }
+            uint[] errCode = from_object->errCode;
+            for (int i = 0; errCode != null && i < errCode.Length && i < Constants.RDFuncMaxNum; i++)
+            {
+                this.toPtr->errCode[i] = errCode[i];
+            }
+            *to_object = this.toPtr;
+        }
         #endregion
 
 

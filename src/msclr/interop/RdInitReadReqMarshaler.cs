@@ -1,4 +1,6 @@
 using System;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 
 using msclr.interop;
 
@@ -12,6 +14,24 @@ namespace msclr.interop
         //curduyの処理で作り出したデータのためポインタの解放方法をWrapper側と合わせる
         private unsafe _RdInitReadReq* toPtr = null;
         private readonly marshal_context context = new marshal_context();
+
+        /// <summary>
+        /// RdInitReadReq からネイティブの _RdInitReadReq を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdInitReadReq を受け取るポインタ</param>
+        /// <param name="from_object">RdInitReadReq</param>
+        public unsafe RdInitReadReqMarshaler(_RdInitReadReq** to_object, RdInitReadReq* from_object)
+        {
+            checkName(from_object->CommonName, Resource.InvalidOperationException_NullCommonName, "CommonName", Constants.MaxCommonBlockNameLength);
+            checkName(from_object->ItemName, Resource.InvalidOperationException_NullItemName, "ItemName", Constants.MaxItemNameLength);
+
+            this.toPtr = allocate<_RdInitReadReq>(1);
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->commonName, from_object->CommonName));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->itemName, from_object->ItemName));
+            this.toPtr->array1 = from_object->Array1;
+            this.toPtr->array2 = from_object->Array2;
+            *to_object = this.toPtr;
+        }
 
         private void cleanup()
         {

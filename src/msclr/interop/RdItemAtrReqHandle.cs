@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Welbetor.IA.iPCS.Platform.Infra.Common.Logger;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
 
 namespace msclr.interop
 {
@@ -13,6 +14,21 @@ namespace msclr.interop
         private unsafe _RdItemAtrReq* toPtr = null;
         private IntPtr commonNamePtr;
         private IntPtr itemNamePtr;
+
+        /// <summary>
+        /// RdItemAtrReq からネイティブの _RdItemAtrReq を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdItemAtrReq を受け取るポインタ</param>
+        /// <param name="from_object">RdItemAtrReq</param>
+        public unsafe RdItemAtrReqHandle(_RdItemAtrReq** to_object, RdItemAtrReq* from_object)
+        {
+            this.toPtr = allocate<_RdItemAtrReq>(1);
+            this.commonNamePtr = Marshal.StringToHGlobalUni(from_object->CommonName);
+            this.itemNamePtr = Marshal.StringToHGlobalUni(from_object->ItemName);
+            this.toPtr->commonName = (char*)this.commonNamePtr;
+            this.toPtr->itemName = (char*)this.itemNamePtr;
+            *to_object = this.toPtr;
+        }
 
         private void ThisDtor()
         {

@@ -3,6 +3,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 
 namespace msclr.interop
 {
@@ -17,6 +19,31 @@ namespace msclr.interop
         /// </summary>
         private readonly marshal_context context;
 
+        #endregion
+
+        #region コンストラクタ, デストラクタ
+        // コンストラクタ, デストラクタ - Publicなコンストラクタ・デストラクタ
+
+        /// <summary>
+        /// RdReadReq からネイティブの _RdReadReq を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdReadReq を受け取るポインタ</param>
+        /// <param name="from_object">RdReadReq</param>
+        public unsafe RdReadReqHandle(_RdReadReq** to_object, RdReadReq* from_object)
+        {
+            checkName(from_object->BatchID, Resource.InvalidOperationException_NullBatchID);
+            checkName(from_object->CommonName, Resource.InvalidOperationException_NullCommonName, "CommonName", Constants.MaxCommonBlockNameLength);
+            checkName(from_object->ItemName, Resource.InvalidOperationException_NullItemName, "ItemName", Constants.MaxItemNameLength);
+
+            this.context = new marshal_context();
+            this.toPtr = allocate<_RdReadReq>(1);
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->batchID, from_object->BatchID));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->commonName, from_object->CommonName));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->itemName, from_object->ItemName));
+            this.toPtr->array1 = from_object->Array1;
+            this.toPtr->array2 = from_object->Array2;
+            *to_object = this.toPtr;
+        }
         #endregion
 
 

@@ -1,6 +1,8 @@
 using System;
 
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 using msclr.interop;
 
 namespace msclr.interop
@@ -13,6 +15,26 @@ namespace msclr.interop
         //curduyの処理で作り出したデータのためポインタの解放方法をWrapper側と合わせる
         private unsafe _RdUnitItemReq* toPtr = null;
         private readonly marshal_context context = new marshal_context();
+
+        /// <summary>
+        /// RdUnitItemReq からネイティブの _RdUnitItemReq を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdUnitItemReq を受け取るポインタ</param>
+        /// <param name="from_object">RdUnitItemReq</param>
+        public unsafe RdUnitItemReqMarshaler(_RdUnitItemReq** to_object, RdUnitItemReq* from_object)
+        {
+            checkName(from_object->PlantName, Resource.InvalidOperationException_NullPlantName);
+            checkName(from_object->UnitName, Resource.InvalidOperationException_NullUnitName);
+            checkName(from_object->CommonName, Resource.InvalidOperationException_NullCommonName, "CommonName", Constants.MaxCommonBlockNameLength);
+            checkName(from_object->ItemName, Resource.InvalidOperationException_NullItemName, "ItemName", Constants.MaxItemNameLength);
+
+            this.toPtr = allocate<_RdUnitItemReq>(1);
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->plantName, from_object->PlantName));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->unitName, from_object->UnitName));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->commonName, from_object->CommonName));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->itemName, from_object->ItemName));
+            *to_object = this.toPtr;
+        }
 
         private void cleanup()
         {

@@ -2,6 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 using msclr.interop;
 
 namespace msclr.interop
@@ -21,6 +23,31 @@ namespace msclr.interop
         /// </summary>
         IntPtr commonNamePtr;
         IntPtr itemNamePtr;
+
+        /// <summary>
+        /// RdWriteReq からネイティブの _RdWrtReq を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdWrtReq を受け取るポインタ</param>
+        /// <param name="from_object">RdWriteReq</param>
+        public unsafe RdWriteReqMarshaler(_RdWrtReq** to_object, RdWriteReq* from_object)
+        {
+            checkName(from_object->BatchID, Resource.InvalidOperationException_NullBatchID);
+            checkName(from_object->CommonBlockName, Resource.InvalidOperationException_NullCommonName, "CommonName", Constants.MaxCommonBlockNameLength);
+            checkName(from_object->ItemName, Resource.InvalidOperationException_NullItemName, "ItemName", Constants.MaxItemNameLength);
+
+            this.toPtr = allocate<_RdWrtReq>(1);
+            this.batchIDPtr = Marshal.StringToHGlobalUni(from_object->BatchID);
+            this.commonNamePtr = Marshal.StringToHGlobalUni(from_object->CommonBlockName);
+            this.itemNamePtr = Marshal.StringToHGlobalUni(from_object->ItemName);
+            this.toPtr->batchID = (char*)this.batchIDPtr;
+            this.toPtr->commonName = (char*)this.commonNamePtr;
+            this.toPtr->itemName = (char*)this.itemNamePtr;
+            this.toPtr->array1 = from_object->Array1;
+            this.toPtr->array2 = from_object->Array2;
+            *(RdData*)this.toPtr->data = from_object->Data;
+            this.toPtr->type = (byte)from_object->Type;
+            *to_object = this.toPtr;
+        }
 
         private void cleanup()
         {

@@ -3,6 +3,8 @@ using System.Runtime.InteropServices;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.PDBH;
 using Welbetor.IA.iPCS.Platform.Infra.Common.Logger;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 using System.Reflection;
 using System.Threading;
 
@@ -12,6 +14,29 @@ namespace msclr.interop
 	{
 		private unsafe _RdUnitReadReq* toPtr;
 		private readonly marshal_context context;
+
+		/// <summary>
+		/// RdUnitReadReq からネイティブの _RdUnitReadReq を作る。
+		/// </summary>
+		/// <param name="to_object">作った _RdUnitReadReq を受け取るポインタ</param>
+		/// <param name="from_object">RdUnitReadReq</param>
+		public unsafe UnitReadRequestHandle(_RdUnitReadReq** to_object, RdUnitReadReq* from_object)
+		{
+			checkName(from_object->PlantName, Resource.InvalidOperationException_NullPlantName);
+			checkName(from_object->UnitName, Resource.InvalidOperationException_NullUnitName);
+			checkName(from_object->CommonName, Resource.InvalidOperationException_NullCommonName, "CommonName", Constants.MaxCommonBlockNameLength);
+			checkName(from_object->ItemName, Resource.InvalidOperationException_NullItemName, "ItemName", Constants.MaxItemNameLength);
+
+			this.context = new marshal_context();
+			this.toPtr = allocate<_RdUnitReadReq>(1);
+			this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->plantName, from_object->PlantName));
+			this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->unitName, from_object->UnitName));
+			this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->commonName, from_object->CommonName));
+			this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->itemName, from_object->ItemName));
+			this.toPtr->array1 = from_object->Array1;
+			this.toPtr->array2 = from_object->Array2;
+			*to_object = this.toPtr;
+		}
 
 		~UnitReadRequestHandle()
 		{
@@ -25,7 +50,7 @@ namespace msclr.interop
 				// The request buffer is released through the native deleter with its size, 24
 				// bytes, and the pointer is cleared so a second Dispose or the finalizer never
 				// frees it twice.
-				NativeMethods.Delete(toPtr, 24u);
+				Module1.delete(toPtr, 24u);
 				toPtr = null;
 			}
 		}
@@ -62,6 +87,17 @@ namespace msclr.interop
 	{
 		private unsafe _RdReadAns* toPtr;
 
+		/// <summary>
+		/// 読み出し結果 count 件分のネイティブ領域を確保する。
+		/// </summary>
+		/// <param name="to_object">確保した領域を受け取るポインタ</param>
+		/// <param name="count">件数</param>
+		public unsafe ReadAnsHandle(_RdReadAns** to_object, int count)
+		{
+			this.toPtr = allocate<_RdReadAns>(count);
+			*to_object = this.toPtr;
+		}
+
 		~ReadAnsHandle()
 		{
 			Dispose(false);
@@ -73,7 +109,7 @@ namespace msclr.interop
 			{
 				// As in the request handle, clearing the pointer after the sized delete makes
 				// repeated disposal harmless.
-				NativeMethods.Delete(toPtr, 24u);
+				Module1.delete(toPtr, 24u);
 				toPtr = null;
 			}
 		}
@@ -93,6 +129,8 @@ namespace msclr.interop
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 {
+	using msclr.interop;
+
 	/// <summary>
 	/// Layout mirrors the native read answer: a value union, return code, type code, size, flag and
 	/// two padding bytes, so field order and sizes must not change.
@@ -124,6 +162,11 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 		}
 		public ulong Rtncode
 		{
+			get
+			{
+				// The record's bare detail code (0 when the record was read).
+				return rtncode;
+			}
 			set
 			{
 				// Only the low 16 bits are kept; a code of 0x10001 is stored as 1.
@@ -205,6 +248,111 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 		{
 			Dispose(false);
 		}
+
+		/// <summary>
+		/// セッション。初めて使うときに、保持しているプロジェクト名とオプションで開く。
+		/// </summary>
+		internal IntPtr RdbhPointer
+		{
+			get
+			{
+				if (disposed)
+				{
+					throw new ObjectDisposedException(GetType().Name);
+				}
+				if (IntPtr.Zero == rdbhPointer)
+				{
+					ulong ret = RdOpen(rdbhProjectName, rdbhOption, ref rdbhPointer);
+					if (ret != 0)
+					{
+						throw LogError(new InvalidOperationException(Resource.InvalidOperationException_RdOpen), ret, GetType().Name + ".RdbhPointer");
+					}
+				}
+				return rdbhPointer;
+			}
+		}
+
+		/// <summary>
+		/// 各クライアントにおいて他サーバに対するアクセス情報を登録する
+		/// </summary>
+		/// <param name="projectName">使用するプロジェクト名</param>
+		/// <param name="option">オプション情報</param>
+		/// <param name="pp">このライブラリを一意に識別するための情報</param>
+		/// <returns>リターンコード</returns>
+		public unsafe ulong RdOpen(string projectName, int option, ref IntPtr pp)
+		{
+			_Rdbh* rdbh = null;
+			uint ret;
+			fixed (char* name = projectName)
+			{
+				ret = NativeMethods.RdOpen(name, option, &rdbh);
+			}
+			if (ret != 0)
+			{
+				return BkCommon.ToErrorCode("RdOpen", GetType().Name, Constants.PackageNumber, true);
+			}
+			pp = (IntPtr)rdbh;
+			return 0;
+		}
+
+		/// <summary>
+		/// ユーザがこのライブラリを使用する不要がなくなったとき,アクセス情報を抹消する.
+		/// </summary>
+		/// <param name="pp">ppの情報</param>
+		/// <returns>リターンコード</returns>
+		public unsafe ulong RdClose(IntPtr pp)
+		{
+			if (IntPtr.Zero == pp)
+			{
+				throw LogError(new ArgumentException(Resource.ArgumentException_ErrorRdbhPointer), RDBHErrorCode.RdbhErrReqPara, GetType().Name + ".RdClose");
+			}
+			if (NativeMethods.RdClose((_Rdbh*)pp.ToPointer()) != 0)
+			{
+				return BkCommon.ToErrorCode("RdClose", GetType().Name, Constants.PackageNumber, true);
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// 例外をログに記録し、その例外を返す。
+		/// </summary>
+		/// <param name="ex">例外</param>
+		/// <param name="code">エラーコード</param>
+		/// <param name="function">関数名</param>
+		/// <returns>ex</returns>
+		internal static unsafe T LogError<T>(T ex, ulong code, string function) where T : Exception
+		{
+			IntPtr pFunction = Marshal.StringToHGlobalAnsi(function);
+			IntPtr pMessage = Marshal.StringToHGlobalAnsi(ex.Message);
+			try
+			{
+				Logger.GetInstance().LogMessage(LogType.Error, code, (sbyte*)pFunction.ToPointer(), (sbyte*)pMessage.ToPointer());
+			}
+			finally
+			{
+				Marshal.FreeHGlobal(pFunction);
+				Marshal.FreeHGlobal(pMessage);
+			}
+			return ex;
+		}
+
+		/// <summary>
+		/// 応答領域のレコード (Marshal.SizeOf&lt;T&gt;() バイトずつ) を構造体の配列として読み出す。
+		/// </summary>
+		/// <param name="ptr">応答領域</param>
+		/// <param name="count">件数</param>
+		/// <returns>構造体の配列</returns>
+		internal static unsafe T[] ToStructures<T>(void* ptr, int count)
+		{
+			T[] result = new T[count];
+			int size = Marshal.SizeOf<T>();
+			for (int i = 0; i < count; i++)
+			{
+				result[i] = Marshal.PtrToStructure<T>((IntPtr)((byte*)ptr + i * size));
+			}
+			return result;
+		}
+
 		private unsafe void CloseRdbh()
 		{
 			// Closing is skipped when no session is open, and the pointer is reset afterwards so
@@ -241,7 +389,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 	/// <summary>
 	/// Rd asynchronous service wrapper class
 	/// </summary>
-	public class RdbhAsynchronous : IRdbhAsynchronous
+	public partial class RdbhAsynchronous : IRdbhAsynchronous
 	{
 		private bool disposed;
 		private RdbhCommon Common;
@@ -262,11 +410,11 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 			{
 				ArgumentNullException ms = new ArgumentNullException("hEvent");
 				// The function name and message go to the native logger as ANSI strings in
-				// unmanaged memory; each buffer is freed right after WriteLog returns, before the
+				// unmanaged memory; each buffer is freed right after LogMessage returns, before the
 				// exception is thrown.
 				IntPtr funcNamePointer = Marshal.StringToHGlobalAnsi(GetType().Name + "." + MethodBase.GetCurrentMethod().Name);
 				IntPtr msPointer = Marshal.StringToHGlobalAnsi(ms.Message);
-				NativeMethods.WriteLog(LogType.ERR_LOG, RDBHErrorCode.RdbhErrReqPara, (sbyte*)funcNamePointer.ToPointer(), (sbyte*)msPointer.ToPointer());
+				Logger.GetInstance().LogMessage(LogType.Error, RDBHErrorCode.RdbhErrReqPara, (sbyte*)funcNamePointer.ToPointer(), (sbyte*)msPointer.ToPointer());
 				Marshal.FreeHGlobal(funcNamePointer);
 				Marshal.FreeHGlobal(msPointer);
 				throw ms;
@@ -285,7 +433,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 				//Write Log
 				IntPtr funcNamePointer = Marshal.StringToHGlobalAnsi(GetType().Name + "." + MethodBase.GetCurrentMethod().Name);
 				IntPtr exPointer = Marshal.StringToHGlobalAnsi(ex.Message);
-				NativeMethods.WriteLog(LogType.ERR_LOG, RDBHErrorCode.RdbhErrReqPara, (sbyte*)funcNamePointer.ToPointer(), (sbyte*)exPointer.ToPointer());
+				Logger.GetInstance().LogMessage(LogType.Error, RDBHErrorCode.RdbhErrReqPara, (sbyte*)funcNamePointer.ToPointer(), (sbyte*)exPointer.ToPointer());
 				Marshal.FreeHGlobal(funcNamePointer);
 				Marshal.FreeHGlobal(exPointer);
 				throw ex;
@@ -316,7 +464,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 			{
 				// The answer image is freed with the native operator delete, and the field is
 				// nulled so later frees do nothing.
-				NativeMethods.OperatorDelete(unmanageAnsImage);
+				Module1.delete(unmanageAnsImage, 24u);
 				unmanageAnsImage = null;
 			}
 		}

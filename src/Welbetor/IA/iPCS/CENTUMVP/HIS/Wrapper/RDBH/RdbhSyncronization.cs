@@ -39,6 +39,21 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         }
 
         /// <summary>
+        /// セッション (初めて使うときに開く)。破棄後は ObjectDisposedException。
+        /// </summary>
+        private unsafe _Rdbh* Rdbh
+        {
+            get
+            {
+                if (this.disposed)
+                {
+                    throw new ObjectDisposedException(this.GetType().Name);
+                }
+                return (_Rdbh*)this.Common.RdbhPointer.ToPointer();
+            }
+        }
+
+        /// <summary>
         /// Function return the last occurred error code for particular method.
         /// </summary>
         /// <param name="methodName">Name of Method</param>

@@ -2,6 +2,7 @@ using System.Runtime.InteropServices;
 using System;
 
 using msclr.interop;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 {
@@ -198,6 +199,22 @@ namespace msclr.interop
     {
         private unsafe _RdItemInfReq* toPtr;
         private readonly marshal_context context;
+
+        /// <summary>
+        /// RdItemInfoReq からネイティブの _RdItemInfReq を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdItemInfReq を受け取るポインタ</param>
+        /// <param name="from_object">RdItemInfoReq</param>
+        public unsafe NativeItemInfReqHolder(_RdItemInfReq** to_object, RdItemInfoReq* from_object)
+        {
+            this.context = new marshal_context();
+            this.toPtr = allocate<_RdItemInfReq>(1);
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->batchID, from_object->BatchID));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->commonName, from_object->CommonName));
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->itemName, from_object->ItemName));
+            this.toPtr->option = from_object->Option;
+            *to_object = this.toPtr;
+        }
 
         private unsafe void ReleaseNative()
         {

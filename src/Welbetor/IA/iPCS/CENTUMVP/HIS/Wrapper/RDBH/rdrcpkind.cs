@@ -92,6 +92,8 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
 namespace msclr.interop
 {
+    using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
+
     /// <summary>
     /// Holds a native _RdRcpKind copy and its marshal_context, released the same way as the item
     /// request holder.
@@ -100,6 +102,21 @@ namespace msclr.interop
     {
         private unsafe _RdRcpKind* toPtr;
         private readonly marshal_context context;
+
+        /// <summary>
+        /// RdRcpKind からネイティブの _RdRcpKind を作る。
+        /// </summary>
+        /// <param name="to_object">作った _RdRcpKind を受け取るポインタ</param>
+        /// <param name="from_object">RdRcpKind</param>
+        public unsafe NativeRcpKindHolder(_RdRcpKind** to_object, RdRcpKind* from_object)
+        {
+            this.context = new marshal_context();
+            this.toPtr = allocate<_RdRcpKind>(1);
+            this.context._clean_up_list.AddLast(new UnmanagedString(&this.toPtr->batchID, from_object->RcpData.BatchID));
+            this.toPtr->rcpNo = from_object->RcpData.RcpNo;
+            this.toPtr->rcpKind = from_object->RcpKind;
+            *to_object = this.toPtr;
+        }
 
         private unsafe void ReleaseNative()
         {
