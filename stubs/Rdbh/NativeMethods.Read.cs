@@ -9,15 +9,11 @@ internal static unsafe partial class NativeMethods
     {
         lock (Sync)
         {
-            RdbhSession session = FindSession(rdbh);
-            if (session == null)
+            RdbhGroup group;
+            ushort code = FindGroup(rdbh, groupNo, out group);
+            if (code != 0)
             {
-                return Result((ushort)RDBHErrorCode.RdbhErrReqPara);
-            }
-            RdbhGroup group = session.Project.FindGroup(groupNo);
-            if (group == null)
-            {
-                return Result((ushort)RDBHErrorCode.RdbhErrNotExistRcpGroup);
+                return Result(code);
             }
             for (int i = 0; i < ndt; i++)
             {

@@ -7,6 +7,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using Microsoft.Win32.SafeHandles;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
 
 /// <summary> A session opened by RdOpen. </summary>
@@ -37,12 +38,38 @@ internal static unsafe partial class NativeMethods
         return code;
     }
 
+    /// <summary> Writes text into a fixed native text field: Shift_JIS, cut to the field, the rest zero. </summary>
+    private static void SetText(byte* field, int size, string value)
+    {
+        byte[] text = new byte[size];
+        DataMarshal.StringToByteArray(value, text);
+        Marshal.Copy(text, 0, (IntPtr)field, size);
+    }
+
+    /// <summary> Writes record index of an answer buffer of records of Marshal.SizeOf&lt;T&gt;() bytes. </summary>
+    private static void Put<T>(void* buffer, int index, T value)
+    {
+        Marshal.StructureToPtr(value, (IntPtr)((byte*)buffer + index * Marshal.SizeOf<T>()), false);
+    }
+
     /// <summary> The session of a handle, or null. </summary>
     private static RdbhSession FindSession(_Rdbh* rdbh)
     {
         RdbhSession session;
         Sessions.TryGetValue((IntPtr)rdbh, out session);
         return session;
+    }
+
+    /// <summary> The session's group: 0, or the detail code of an unknown session or a group the project lacks. </summary>
+    private static ushort FindGroup(_Rdbh* rdbh, short groupNo, out RdbhGroup group)
+    {
+        RdbhSession session = FindSession(rdbh);
+        group = session == null ? null : session.Project.FindGroup(groupNo);
+        if (session == null)
+        {
+            return (ushort)RDBHErrorCode.RdbhErrReqPara;
+        }
+        return group == null ? (ushort)RDBHErrorCode.RdbhErrNotExistRcpGroup : (ushort)0;
     }
 
     public static uint RdOpen(char* projectName, int option, _Rdbh** pp)

@@ -1,5 +1,6 @@
 // Stand-in (stubs/Rdbh): the sample project data of the recipe server behind the native RDBH library.
 // Plain classes read with System.Text.Json from <project>.json; on a real station the recipe server holds this data.
+// The classes are partial: each topic's file (NativeMethods.<Topic>.cs) adds what its calls read.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,7 +12,7 @@ using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.PDBH;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
 
 /// <summary> A project: its recipe groups. </summary>
-internal sealed class RdbhProject
+internal sealed partial class RdbhProject
 {
     public List<RdbhGroup> Groups { get; set; } = new List<RdbhGroup>();
 
@@ -35,7 +36,7 @@ internal sealed class RdbhProject
 }
 
 /// <summary> A recipe group: its master recipes and the batches that run them. </summary>
-internal sealed class RdbhGroup
+internal sealed partial class RdbhGroup
 {
     public short GroupNo { get; set; }
     public List<RdbhRecipe> Recipes { get; set; } = new List<RdbhRecipe>();
@@ -67,10 +68,31 @@ internal sealed class RdbhGroup
     {
         return this.Batches.FirstOrDefault(b => b.BatchID == batchID);
     }
+
+    /// <summary>
+    /// The recipe that a request's kind names: a batch ID names that batch's control recipe (its recipe's items),
+    /// a recipe number the group's master recipe. 0, or the detail code of what is missing; another kind: the request-parameter code.
+    /// </summary>
+    public unsafe ushort FindRecipe(_RdRcpKind* kind, out RdbhRecipe recipe)
+    {
+        recipe = null;
+        switch ((RdRcpDataType)kind->rcpKind)
+        {
+            case RdRcpDataType.Rd_RcpKindBatchId:
+                RdbhBatch batch = this.FindBatch(new string(kind->batchID));
+                recipe = batch == null ? null : batch.Recipe;
+                return batch == null ? (ushort)RDBHErrorCode.RdbhErrNotExistBatchID : (ushort)0;
+            case RdRcpDataType.Rd_RcpKindRcpNo:
+                recipe = this.FindRecipe(kind->rcpNo);
+                return recipe == null ? (ushort)RDBHErrorCode.RdbhErrInvalidRcpNo : (ushort)0;
+            default:
+                return (ushort)RDBHErrorCode.RdbhErrReqPara;
+        }
+    }
 }
 
 /// <summary> A master recipe and its items. </summary>
-internal sealed class RdbhRecipe
+internal sealed partial class RdbhRecipe
 {
     public short RecipeNo { get; set; }
     public string Name { get; set; }
@@ -91,7 +113,7 @@ internal sealed class RdbhRecipe
 }
 
 /// <summary> A recipe item: a value or an array of values of one type. </summary>
-internal sealed class RdbhItem
+internal sealed partial class RdbhItem
 {
     public string CommonName { get; set; }
     public string ItemName { get; set; }
@@ -142,7 +164,7 @@ internal sealed class RdbhItem
 }
 
 /// <summary> A batch: it runs a recipe on a train; its control recipe starts as a copy of the recipe's values. </summary>
-internal sealed class RdbhBatch
+internal sealed partial class RdbhBatch
 {
     public string BatchID { get; set; }
     public short RecipeNo { get; set; }

@@ -337,6 +337,17 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 		}
 
 		/// <summary>
+		/// ネイティブの固定長テキスト領域を文字列として読む。
+		/// </summary>
+		/// <param name="text">テキスト領域</param>
+		/// <param name="size">領域のバイト数</param>
+		/// <returns>文字列</returns>
+		internal static unsafe string ToText(byte* text, int size)
+		{
+			return DataMarshal.ByteArrayToString(new ReadOnlySpan<byte>(text, size).ToArray());
+		}
+
+		/// <summary>
 		/// 応答領域のレコード (Marshal.SizeOf&lt;T&gt;() バイトずつ) を構造体の配列として読み出す。
 		/// </summary>
 		/// <param name="ptr">応答領域</param>

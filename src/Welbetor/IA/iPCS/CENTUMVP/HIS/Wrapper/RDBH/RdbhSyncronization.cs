@@ -98,6 +98,22 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         }
 
         /// <summary>
+        /// 引数の範囲を検査する。範囲外はログを出して ArgumentOutOfRangeException (Resource のメッセージ) を投げる。
+        /// </summary>
+        /// <param name="inRange">範囲内か</param>
+        /// <param name="paramName">引数名</param>
+        /// <param name="message">Resource のメッセージ</param>
+        /// <param name="code">ログのエラーコード</param>
+        /// <param name="methodName">Function name</param>
+        private void validateRange(bool inRange, string paramName, string message, ulong code, string methodName)
+        {
+            if (!inRange)
+            {
+                throw RdbhCommon.LogError(new ArgumentOutOfRangeException(paramName, message), code, this.GetType().Name + "." + methodName);
+            }
+        }
+
+        /// <summary>
         /// Dispose method 
         /// </summary>
         public void Dispose()
