@@ -11,7 +11,7 @@ using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH;
 
 /// <summary> A session opened by RdOpen. </summary>
-internal sealed class RdbhSession
+internal sealed partial class RdbhSession
 {
     public RdbhProject Project;
     public EventWaitHandle Event;

@@ -39,6 +39,9 @@ internal sealed partial class RdbhProject
 internal sealed partial class RdbhGroup
 {
     public short GroupNo { get; set; }
+    /// <summary> The group's maximum recipe number. </summary>
+    public short MaxRcpNo { get; set; }
+    public List<RdbhTrain> Trains { get; set; } = new List<RdbhTrain>();
     public List<RdbhRecipe> Recipes { get; set; } = new List<RdbhRecipe>();
     public List<RdbhBatch> Batches { get; set; } = new List<RdbhBatch>();
 
@@ -96,6 +99,9 @@ internal sealed partial class RdbhRecipe
 {
     public short RecipeNo { get; set; }
     public string Name { get; set; }
+    /// <summary> The names of the trains on which the recipe can run. </summary>
+    public List<string> Trains { get; set; } = new List<string>();
+    public List<RdbhUnitRecipe> UnitRecipes { get; set; } = new List<RdbhUnitRecipe>();
     public List<RdbhItem> Items { get; set; } = new List<RdbhItem>();
 
     /// <summary> Finds an item: 0, or the detail code of the missing common block or item. </summary>
@@ -110,6 +116,35 @@ internal sealed partial class RdbhRecipe
             ? (ushort)RDBHErrorCode.RdbhErrNotExistItem
             : (ushort)RDBHErrorCode.RdbhErrNotExistCommonName;
     }
+}
+
+/// <summary> A unit recipe of a recipe. </summary>
+internal sealed partial class RdbhUnitRecipe
+{
+    public short UnitRcpNo { get; set; }
+}
+
+/// <summary> A train of a group: its paths. </summary>
+internal sealed partial class RdbhTrain
+{
+    public string Name { get; set; }
+    public string Comment { get; set; }
+    public List<RdbhPath> Paths { get; set; } = new List<RdbhPath>();
+}
+
+/// <summary> A path of a train: its units. </summary>
+internal sealed partial class RdbhPath
+{
+    public string Name { get; set; }
+    public string Comment { get; set; }
+    public List<RdbhUnit> Units { get; set; } = new List<RdbhUnit>();
+}
+
+/// <summary> A unit of a plant. </summary>
+internal sealed partial class RdbhUnit
+{
+    public string Plant { get; set; }
+    public string Unit { get; set; }
 }
 
 /// <summary> A recipe item: a value or an array of values of one type. </summary>
@@ -168,7 +203,9 @@ internal sealed partial class RdbhBatch
 {
     public string BatchID { get; set; }
     public short RecipeNo { get; set; }
+    /// <summary> The train and path on whose units the batch runs. </summary>
     public string Train { get; set; }
+    public string Path { get; set; }
 
     [JsonIgnore]
     public RdbhRecipe Recipe { get; set; }
