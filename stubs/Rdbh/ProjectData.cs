@@ -33,6 +33,26 @@ internal sealed partial class RdbhProject
     {
         return this.Groups.FirstOrDefault(g => g.GroupNo == groupNo);
     }
+
+    /// <summary>
+    /// The batch that runs on a unit (a unit of its train's path): 0, or the detail code of a plant or unit
+    /// that the project lacks, or of a unit that runs no batch.
+    /// </summary>
+    public ushort FindUnitBatch(string plantName, string unitName, out RdbhBatch batch)
+    {
+        batch = null;
+        List<RdbhUnit> units = this.Groups.SelectMany(g => g.Trains).SelectMany(t => t.Paths).SelectMany(p => p.Units).ToList();
+        if (!units.Any(u => u.Plant == plantName))
+        {
+            return (ushort)RDBHErrorCode.RdbhErrNotExistPlantName;
+        }
+        if (!units.Any(u => u.Plant == plantName && u.Unit == unitName))
+        {
+            return (ushort)RDBHErrorCode.RdbhErrNotExistUnitName;
+        }
+        batch = this.Groups.SelectMany(g => g.Batches).FirstOrDefault(b => b.Units.Any(u => u.Plant == plantName && u.Unit == unitName));
+        return batch == null ? (ushort)RDBHErrorCode.RdbhErrNotExistBatchID : (ushort)0;
+    }
 }
 
 /// <summary> A recipe group: its master recipes and the batches that run them. </summary>
@@ -58,6 +78,7 @@ internal sealed partial class RdbhGroup
         foreach (RdbhBatch batch in this.Batches)
         {
             batch.Recipe = this.FindRecipe(batch.RecipeNo);
+            batch.Units = this.Trains.Where(t => t.Name == batch.Train).SelectMany(t => t.Paths).Where(p => p.Name == batch.Path).SelectMany(p => p.Units).ToList();
             batch.Values = batch.Recipe.Items.ToDictionary(i => i, i => (FcDbDataValue[])i.InitialValues.Clone());
         }
     }
@@ -209,6 +230,10 @@ internal sealed partial class RdbhBatch
 
     [JsonIgnore]
     public RdbhRecipe Recipe { get; set; }
+
+    /// <summary> The units on which the batch runs. </summary>
+    [JsonIgnore]
+    public List<RdbhUnit> Units { get; set; }
 
     /// <summary> The control recipe's values. </summary>
     [JsonIgnore]
