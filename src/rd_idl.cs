@@ -158,3 +158,15 @@ internal unsafe struct _RdItemAtrReq
     public char* commonName;
     public char* itemName;
 }
+
+/// <summary> パス名情報 (テキストの長さは RdTrainName の名前とコメントに合わせる) </summary>
+internal unsafe struct _RdPathName
+{
+    /// <summary> パス名のバイト数 </summary>
+    public const int PathNameSize = 16;
+    /// <summary> パスコメントのバイト数 </summary>
+    public const int PathCommentSize = 24;
+
+    public fixed byte pathName[PathNameSize];
+    public fixed byte pathComment[PathCommentSize];
+}

@@ -1,4 +1,7 @@
 using System;
+using System.Runtime.InteropServices;
+using msclr.interop;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 {
@@ -13,9 +16,24 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="ndt">要求 / 実際のレコード数</param>
         /// <param name="rdTrainName">読み出し要求情報</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitTrainInfo(byte accessNo, short groupNo, short recipeNo, ref int ndt, out RdTrainName[] rdTrainName)
+        public unsafe ulong RdWaitTrainInfo(byte accessNo, short groupNo, short recipeNo, ref int ndt, out RdTrainName[] rdTrainName)
         {
-            throw new NotImplementedException("issue #6: Trains, paths and units");
+            validateRecipeGroupNo(groupNo, "RdWaitTrainInfo");
+            validateRange(recipeNo >= 1, "recipeNo", Resource.ArgumentOutOfRangeException_RDBHRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidRcpNo, "RdWaitTrainInfo");
+            _Rdbh* rdbh = this.Rdbh;
+            rdTrainName = new RdTrainName[0];
+            using (marshal_context context = new marshal_context())
+            {
+                byte* ans = context.NewArray<byte>(ndt * Marshal.SizeOf<RdTrainName>());
+                int count = ndt;
+                if (NativeMethods.RdWaitTrainInfo(rdbh, accessNo, groupNo, recipeNo, &count, ans) != 0)
+                {
+                    return getErrorCode("RdWaitTrainInfo");
+                }
+                ndt = count;
+                rdTrainName = RdbhCommon.ToStructures<RdTrainName>(ans, count);
+            }
+            return 0;
         }
 
         /// <summary>
@@ -28,9 +46,32 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="listNum">要求 / 実際のレコード数</param>
         /// <param name="rdPathName">読み出し結果情報</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitPathInfo(byte accessNo, short groupNo, string trainName, short recipeNo, ref int listNum, out RdPathName[] rdPathName)
+        public unsafe ulong RdWaitPathInfo(byte accessNo, short groupNo, string trainName, short recipeNo, ref int listNum, out RdPathName[] rdPathName)
         {
-            throw new NotImplementedException("issue #6: Trains, paths and units");
+            validateRecipeGroupNo(groupNo, "RdWaitPathInfo");
+            validateRange(recipeNo >= 1, "recipeNo", Resource.ArgumentOutOfRangeException_RDBHRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidRcpNo, "RdWaitPathInfo");
+            _Rdbh* rdbh = this.Rdbh;
+            rdPathName = new RdPathName[0];
+            using (marshal_context context = new marshal_context())
+            {
+                _RdPathName* ans = context.NewArray<_RdPathName>(listNum);
+                int count = listNum;
+                fixed (char* train = trainName)
+                {
+                    if (NativeMethods.RdWaitPathInfo(rdbh, accessNo, groupNo, train, recipeNo, &count, ans) != 0)
+                    {
+                        return getErrorCode("RdWaitPathInfo");
+                    }
+                }
+                listNum = count;
+                rdPathName = new RdPathName[count];
+                for (int i = 0; i < count; i++)
+                {
+                    rdPathName[i].PathName = RdbhCommon.ToText(ans[i].pathName, _RdPathName.PathNameSize);
+                    rdPathName[i].PathComment = RdbhCommon.ToText(ans[i].pathComment, _RdPathName.PathCommentSize);
+                }
+            }
+            return 0;
         }
 
         /// <summary>
@@ -44,9 +85,29 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="ndt">要求 / 実際のリード対象レコード数</param>
         /// <param name="unitName">ユニットメニュー情報名</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitUnitMenu2(byte accessNo, short groupNo, RdRcpKind rcpKind, string trainName, short unitRcpNo, ref int ndt, out RdUnitName[] unitName)
+        public unsafe ulong RdWaitUnitMenu2(byte accessNo, short groupNo, RdRcpKind rcpKind, string trainName, short unitRcpNo, ref int ndt, out RdUnitName[] unitName)
         {
-            throw new NotImplementedException("issue #6: Trains, paths and units");
+            validateRecipeGroupNo(groupNo, "RdWaitUnitMenu2");
+            validateRange(unitRcpNo >= 1, "unitRcpNo", Resource.ArgumentOutOfRangeException_RDBHUnitRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidUnitRcpNo, "RdWaitUnitMenu2");
+            _Rdbh* rdbh = this.Rdbh;
+            unitName = new RdUnitName[0];
+            using (marshal_context context = new marshal_context())
+            {
+                RdRcpKind k = rcpKind;
+                _RdRcpKind* kind = context.MarshalRdRcpKind(&k);
+                byte* ans = context.NewArray<byte>(ndt * Marshal.SizeOf<RdUnitName>());
+                int count = ndt;
+                fixed (char* train = trainName)
+                {
+                    if (NativeMethods.RdWaitUnitMenu2(rdbh, accessNo, groupNo, kind, train, unitRcpNo, &count, ans) != 0)
+                    {
+                        return getErrorCode("RdWaitUnitMenu2");
+                    }
+                }
+                ndt = count;
+                unitName = RdbhCommon.ToStructures<RdUnitName>(ans, count);
+            }
+            return 0;
         }
 
         /// <summary>
@@ -60,9 +121,27 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="ndt">読出ユニット名情報数/読出ユニット名情報リスト数</param>
         /// <param name="rdUnitName">ユニット名情報リスト</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitUnitName(byte accessNo, short groupNumber, string trainName, short recipeNumber, string pathName, ref int ndt, out RdUnitName[] rdUnitName)
+        public unsafe ulong RdWaitUnitName(byte accessNo, short groupNumber, string trainName, short recipeNumber, string pathName, ref int ndt, out RdUnitName[] rdUnitName)
         {
-            throw new NotImplementedException("issue #6: Trains, paths and units");
+            validateRecipeGroupNo(groupNumber, "RdWaitUnitName");
+            validateRange(recipeNumber >= 1, "recipeNumber", Resource.ArgumentOutOfRangeException_RDBHRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidRcpNo, "RdWaitUnitName");
+            _Rdbh* rdbh = this.Rdbh;
+            rdUnitName = new RdUnitName[0];
+            using (marshal_context context = new marshal_context())
+            {
+                byte* ans = context.NewArray<byte>(ndt * Marshal.SizeOf<RdUnitName>());
+                int count = ndt;
+                fixed (char* train = trainName, path = pathName)
+                {
+                    if (NativeMethods.RdWaitUnitName(rdbh, accessNo, groupNumber, train, recipeNumber, path, &count, ans) != 0)
+                    {
+                        return getErrorCode("RdWaitUnitName");
+                    }
+                }
+                ndt = count;
+                rdUnitName = RdbhCommon.ToStructures<RdUnitName>(ans, count);
+            }
+            return 0;
         }
     }
 }
