@@ -1,4 +1,7 @@
 using System;
+using System.Runtime.InteropServices;
+using msclr.interop;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 {
@@ -14,9 +17,27 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="ndt">要求 / 実際のリード対象レコード数</param>
         /// <param name="unitStepInfo">ステップレコード情報（ユニット）</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitUnitStepInfo(byte accessNo, short groupNo, RdRcpKind rcpKind, short unitRcpNo, ref int ndt, out RdUnitStepInfo[] unitStepInfo)
+        public unsafe ulong RdWaitUnitStepInfo(byte accessNo, short groupNo, RdRcpKind rcpKind, short unitRcpNo, ref int ndt, out RdUnitStepInfo[] unitStepInfo)
         {
-            throw new NotImplementedException("issue #10: Steps and SFC display");
+            validateRecipeGroupNo(groupNo, "RdWaitUnitStepInfo");
+            validateRange(unitRcpNo >= 1, "unitRcpNo", Resource.ArgumentOutOfRangeException_RDBHUnitRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidUnitRcpNo, "RdWaitUnitStepInfo");
+            _Rdbh* rdbh = this.Rdbh;
+            unitStepInfo = new RdUnitStepInfo[0];
+            using (marshal_context context = new marshal_context())
+            {
+                RdRcpKind k = rcpKind;
+                _RdRcpKind* kind = context.MarshalRdRcpKind(&k);
+                byte* ans = context.NewArray<byte>(ndt * Marshal.SizeOf<RdUnitStepInfo>());
+                fixed (int* count = &ndt)
+                {
+                    if (NativeMethods.RdWaitUnitStepInfo(rdbh, accessNo, groupNo, kind, unitRcpNo, count, ans) != 0)
+                    {
+                        return getErrorCode("RdWaitUnitStepInfo");
+                    }
+                }
+                unitStepInfo = RdbhCommon.ToStructures<RdUnitStepInfo>(ans, ndt);
+            }
+            return 0;
         }
 
         /// <summary>
@@ -30,9 +51,28 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="listNum">リスト数</param>
         /// <param name="stepInf">ステップ情報</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitOperationStepInfo(byte accessNo, short groupNo, RdRcpKind rcpKind, short unitRcpNo, short operationNo, ref int listNum, out RdOperationStepInfo[] stepInf)
+        public unsafe ulong RdWaitOperationStepInfo(byte accessNo, short groupNo, RdRcpKind rcpKind, short unitRcpNo, short operationNo, ref int listNum, out RdOperationStepInfo[] stepInf)
         {
-            throw new NotImplementedException("issue #10: Steps and SFC display");
+            validateRecipeGroupNo(groupNo, "RdWaitOperationStepInfo");
+            validateRange(unitRcpNo >= 1, "unitRcpNo", Resource.ArgumentOutOfRangeException_RDBHUnitRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidUnitRcpNo, "RdWaitOperationStepInfo");
+            validateRange(operationNo >= 1 && operationNo <= Constants.MaxNoOperationsSupported, "operationNo", Resource.ArgumentOutOfRangeException_RDBHOperationNoOutOfRange, RDBHErrorCode.RdbhErrReqPara, "RdWaitOperationStepInfo");
+            _Rdbh* rdbh = this.Rdbh;
+            stepInf = new RdOperationStepInfo[0];
+            using (marshal_context context = new marshal_context())
+            {
+                RdRcpKind k = rcpKind;
+                _RdRcpKind* kind = context.MarshalRdRcpKind(&k);
+                byte* ans = context.NewArray<byte>(listNum * Marshal.SizeOf<RdOperationStepInfo>());
+                fixed (int* count = &listNum)
+                {
+                    if (NativeMethods.RdWaitOperationStepInfo(rdbh, accessNo, groupNo, kind, unitRcpNo, operationNo, count, ans) != 0)
+                    {
+                        return getErrorCode("RdWaitOperationStepInfo");
+                    }
+                }
+                stepInf = RdbhCommon.ToStructures<RdOperationStepInfo>(ans, listNum);
+            }
+            return 0;
         }
 
         /// <summary>
@@ -47,9 +87,28 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="listNum">リスト数</param>
         /// <param name="stepInf">ステップ情報</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitPhaseStepInfo(byte accessNo, short groupNo, RdRcpKind rcpKind, short unitRcpNo, short operationNo, short phaseNo, ref int listNum, out RdPhaseStepInfo[] stepInf)
+        public unsafe ulong RdWaitPhaseStepInfo(byte accessNo, short groupNo, RdRcpKind rcpKind, short unitRcpNo, short operationNo, short phaseNo, ref int listNum, out RdPhaseStepInfo[] stepInf)
         {
-            throw new NotImplementedException("issue #10: Steps and SFC display");
+            validateRecipeGroupNo(groupNo, "RdWaitPhaseStepInfo");
+            validateRange(unitRcpNo >= 1, "unitRcpNo", Resource.ArgumentOutOfRangeException_RDBHUnitRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidUnitRcpNo, "RdWaitPhaseStepInfo");
+            validateRange(operationNo >= 1 && operationNo <= Constants.MaxNoOperationsSupported, "operationNo", Resource.ArgumentOutOfRangeException_RDBHOperationNoOutOfRange, RDBHErrorCode.RdbhErrReqPara, "RdWaitPhaseStepInfo");
+            _Rdbh* rdbh = this.Rdbh;
+            stepInf = new RdPhaseStepInfo[0];
+            using (marshal_context context = new marshal_context())
+            {
+                RdRcpKind k = rcpKind;
+                _RdRcpKind* kind = context.MarshalRdRcpKind(&k);
+                byte* ans = context.NewArray<byte>(listNum * Marshal.SizeOf<RdPhaseStepInfo>());
+                fixed (int* count = &listNum)
+                {
+                    if (NativeMethods.RdWaitPhaseStepInfo(rdbh, accessNo, groupNo, kind, unitRcpNo, operationNo, phaseNo, count, ans) != 0)
+                    {
+                        return getErrorCode("RdWaitPhaseStepInfo");
+                    }
+                }
+                stepInf = RdbhCommon.ToStructures<RdPhaseStepInfo>(ans, listNum);
+            }
+            return 0;
         }
 
         /// <summary>
@@ -65,7 +124,8 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <returns>関数実行結果</returns>
         public ulong RdWaitSfcDsp(byte accessNo, short groupNo, string batchID, short unitRcpNo, int offset, out int size, out byte[] sfcDsp)
         {
-            throw new NotImplementedException("issue #10: Steps and SFC display");
+            // オペレーション番号 0: ユニットレシピのステップ表示
+            return this.RdWaitSfcDsp(accessNo, groupNo, batchID, unitRcpNo, offset, out size, out sfcDsp, 0);
         }
 
         /// <summary>
@@ -80,9 +140,32 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="sfcDsp">バッチのSFCステップ表示情報を格納したバッファへのポインタ</param>
         /// <param name="operationIndex">オペレーション番号</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitSfcDsp(byte accessNo, short groupNo, string batchID, short unitRcpNo, int offset, out int size, out byte[] sfcDsp, ushort operationIndex)
+        public unsafe ulong RdWaitSfcDsp(byte accessNo, short groupNo, string batchID, short unitRcpNo, int offset, out int size, out byte[] sfcDsp, ushort operationIndex)
         {
-            throw new NotImplementedException("issue #10: Steps and SFC display");
+            validateRecipeGroupNo(groupNo, "RdWaitSfcDsp");
+            if (string.IsNullOrEmpty(batchID))
+            {
+                throw RdbhCommon.LogError(new ArgumentException(Resource.ArgumentException_InvalidBatchID), RDBHErrorCode.RdbhErrNotExistBatchID, this.GetType().Name + ".RdWaitSfcDsp");
+            }
+            validateRange(unitRcpNo >= 1, "unitRcpNo", Resource.ArgumentOutOfRangeException_RDBHUnitRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidUnitRcpNo, "RdWaitSfcDsp");
+            _Rdbh* rdbh = this.Rdbh;
+            size = 0;
+            sfcDsp = new byte[0];
+            using (marshal_context context = new marshal_context())
+            {
+                byte* ans = context.NewArray<byte>(Constants.SFCMaxFileSize);
+                int count = Constants.SFCMaxFileSize;
+                fixed (char* batch = batchID)
+                {
+                    if (NativeMethods.RdWaitSfcDsp(rdbh, accessNo, groupNo, batch, unitRcpNo, offset, &count, ans, operationIndex) != 0)
+                    {
+                        return getErrorCode("RdWaitSfcDsp");
+                    }
+                }
+                size = count;
+                sfcDsp = new ReadOnlySpan<byte>(ans, count).ToArray();
+            }
+            return 0;
         }
     }
 }
