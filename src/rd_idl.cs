@@ -158,3 +158,14 @@ internal unsafe struct _RdItemAtrReq
     public char* commonName;
     public char* itemName;
 }
+
+/// <summary> サブグループノード </summary>
+internal unsafe struct _RdSubGrpNode
+{
+    /// <summary> サブグループ名の領域のバイト数 </summary>
+    public const int NameSize = 16;
+
+    public ushort subGrpID;
+    public fixed byte subGrpName[NameSize];
+    public ushort parentSubGrpID;
+}
