@@ -170,3 +170,14 @@ internal unsafe struct _RdPathName
     public fixed byte pathName[PathNameSize];
     public fixed byte pathComment[PathCommentSize];
 }
+
+/// <summary> サブグループノード </summary>
+internal unsafe struct _RdSubGrpNode
+{
+    /// <summary> サブグループ名の領域のバイト数 </summary>
+    public const int NameSize = 16;
+
+    public ushort subGrpID;
+    public fixed byte subGrpName[NameSize];
+    public ushort parentSubGrpID;
+}
