@@ -158,3 +158,46 @@ internal unsafe struct _RdItemAtrReq
     public char* commonName;
     public char* itemName;
 }
+
+/// <summary> レシピ名称とコメント (RdRcpNameCmnt、RcpNameCmntData を含む) </summary>
+internal unsafe struct _RdRcpNameCmnt
+{
+    /// <summary> レシピ名 [16 文字と NUL] </summary>
+    public fixed byte rcpName[17];
+    /// <summary> レシピコメント [32 文字と NUL] </summary>
+    public fixed byte rcpComment[33];
+    public byte accessLevel;
+    public ushort code;
+    public ushort subGrpID;
+}
+
+/// <summary> レシピ情報 (レシピのヘッダ) </summary>
+internal unsafe struct _RdRcpInfo
+{
+    /// <summary> レシピ名 [16 文字と NUL] </summary>
+    public fixed byte rcpName[17];
+    public uint createTime;
+    /// <summary> レシピコメント [32 文字と NUL] </summary>
+    public fixed byte rcpComment[33];
+    public fixed byte productName[17];
+    public fixed byte version[17];
+    public uint versionDate;
+    public fixed byte authorName[17];
+    public fixed byte approverName[17];
+    public uint approvalDate;
+    public fixed byte rcpStatus[17];
+    /// <summary> 工業単位 [Constants.MaxEngUnitLength] </summary>
+    public fixed byte engUnit[8];
+    public double rcpStdSize;
+    public double rcpMaxSize;
+    public double rcpMinSize;
+}
+
+/// <summary> レシピ記述 1 行 </summary>
+internal unsafe struct _RdRcpDesc
+{
+    /// <summary> 1 回に読み出す行数の上限 </summary>
+    public const int ListNum = 16;
+
+    public fixed byte rcpDescription[64];
+}

@@ -1,4 +1,5 @@
-using System;
+using msclr.interop;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 {
@@ -17,9 +18,38 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="okind">出力情報</param>
         /// <param name="rcpMaxNum">最大レシピ本数</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitRcpName(byte accessNo, short groupNo, string trainName, short kind, int offset, int ndt, out RdRcpNameCmnt[] rcpNameCmnt, out short okind, out ushort rcpMaxNum)
+        public unsafe ulong RdWaitRcpName(byte accessNo, short groupNo, string trainName, short kind, int offset, int ndt, out RdRcpNameCmnt[] rcpNameCmnt, out short okind, out ushort rcpMaxNum)
         {
-            throw new NotImplementedException("issue #7: Recipe catalogue");
+            validateRecipeGroupNo(groupNo, "RdWaitRcpName");
+            _Rdbh* rdbh = this.Rdbh;
+            rcpNameCmnt = new RdRcpNameCmnt[0];
+            okind = 0;
+            rcpMaxNum = 0;
+            using (marshal_context context = new marshal_context())
+            {
+                _RdRcpNameCmnt* ans = context.NewArray<_RdRcpNameCmnt>(ndt);
+                fixed (char* train = trainName)
+                fixed (short* outKind = &okind)
+                fixed (ushort* maxNum = &rcpMaxNum)
+                {
+                    if (NativeMethods.RdWaitRcpName(rdbh, accessNo, groupNo, train, kind, offset, &ndt, ans, outKind, maxNum) != 0)
+                    {
+                        return getErrorCode("RdWaitRcpName");
+                    }
+                }
+                rcpNameCmnt = new RdRcpNameCmnt[ndt];
+                for (int i = 0; i < ndt; i++)
+                {
+                    rcpNameCmnt[i] = new RdRcpNameCmnt
+                    {
+                        NameCmnt = new RcpNameCmntData { RecipeName = RdbhCommon.ToText(ans[i].rcpName, 17), RecipeComment = RdbhCommon.ToText(ans[i].rcpComment, 33) },
+                        AccessLevel = ans[i].accessLevel,
+                        Code = ans[i].code,
+                        SubGrpID = ans[i].subGrpID,
+                    };
+                }
+            }
+            return 0;
         }
 
         /// <summary>
@@ -30,9 +60,41 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="rcpNo">レシピ番号(Flash Mem. によって制限されます）</param>
         /// <param name="rcpInfo">レシピ情報</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitRcpInf(byte accessNo, short groupNo, short rcpNo, out RdRcpInfo[] rcpInfo)
+        public unsafe ulong RdWaitRcpInf(byte accessNo, short groupNo, short rcpNo, out RdRcpInfo[] rcpInfo)
         {
-            throw new NotImplementedException("issue #7: Recipe catalogue");
+            validateRecipeGroupNo(groupNo, "RdWaitRcpInf");
+            validateRange(rcpNo >= 1, "rcpNo", Resource.ArgumentOutOfRangeException_RDBHRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidRcpNo, "RdWaitRcpInf");
+            _Rdbh* rdbh = this.Rdbh;
+            rcpInfo = new RdRcpInfo[0];
+            using (marshal_context context = new marshal_context())
+            {
+                _RdRcpInfo* ans = context.NewArray<_RdRcpInfo>(1);
+                if (NativeMethods.RdWaitRcpInf(rdbh, accessNo, groupNo, rcpNo, ans) != 0)
+                {
+                    return getErrorCode("RdWaitRcpInf");
+                }
+                rcpInfo = new RdRcpInfo[]
+                {
+                    new RdRcpInfo
+                    {
+                        RcpName = RdbhCommon.ToText(ans->rcpName, 17),
+                        CreateTime = ans->createTime,
+                        RcpComment = RdbhCommon.ToText(ans->rcpComment, 33),
+                        ProductName = RdbhCommon.ToText(ans->productName, 17),
+                        Version = RdbhCommon.ToText(ans->version, 17),
+                        VersionDate = ans->versionDate,
+                        AuthorName = RdbhCommon.ToText(ans->authorName, 17),
+                        ApproverName = RdbhCommon.ToText(ans->approverName, 17),
+                        ApprovalDate = ans->approvalDate,
+                        RcpStatus = RdbhCommon.ToText(ans->rcpStatus, 17),
+                        EngUnit = RdbhCommon.ToText(ans->engUnit, Constants.MaxEngUnitLength),
+                        RcpStdSize = ans->rcpStdSize,
+                        RcpMaxSize = ans->rcpMaxSize,
+                        RcpMinSize = ans->rcpMinSize,
+                    },
+                };
+            }
+            return 0;
         }
 
         /// <summary>
@@ -44,9 +106,29 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="offset">取得リストの取得開始位置</param>
         /// <param name="rcpDesc">グループ管理レシピ記述情報</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitRcpDesc(byte accessNo, short groupNo, RdRcpKind kind, int offset, out RdRcpDesc[] rcpDesc)
+        public unsafe ulong RdWaitRcpDesc(byte accessNo, short groupNo, RdRcpKind kind, int offset, out RdRcpDesc[] rcpDesc)
         {
-            throw new NotImplementedException("issue #7: Recipe catalogue");
+            validateRecipeGroupNo(groupNo, "RdWaitRcpDesc");
+            _Rdbh* rdbh = this.Rdbh;
+            rcpDesc = new RdRcpDesc[0];
+            using (marshal_context context = new marshal_context())
+            {
+                RdRcpKind k = kind;
+                _RdRcpKind* rcpKind = context.MarshalRdRcpKind(&k);
+                // 記述は 1 回に _RdRcpDesc.ListNum 行まで
+                int ndt = _RdRcpDesc.ListNum;
+                _RdRcpDesc* ans = context.NewArray<_RdRcpDesc>(ndt);
+                if (NativeMethods.RdWaitRcpDesc(rdbh, accessNo, groupNo, rcpKind, offset, &ndt, ans) != 0)
+                {
+                    return getErrorCode("RdWaitRcpDesc");
+                }
+                rcpDesc = new RdRcpDesc[ndt];
+                for (int i = 0; i < ndt; i++)
+                {
+                    rcpDesc[i].RcpDescription = RdbhCommon.ToText(ans[i].rcpDescription, 64);
+                }
+            }
+            return 0;
         }
     }
 }
