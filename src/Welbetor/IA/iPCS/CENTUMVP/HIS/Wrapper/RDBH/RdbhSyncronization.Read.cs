@@ -1,5 +1,6 @@
 using System;
 using msclr.interop;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 {
@@ -38,9 +39,21 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="unitReadReq">読み出し要求情報</param>
         /// <param name="readAns">読み出し結果情報</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitUnitRead(byte accessNo, RdUnitReadReq[] unitReadReq, out RdReadAns[] readAns)
+        public unsafe ulong RdWaitUnitRead(byte accessNo, RdUnitReadReq[] unitReadReq, out RdReadAns[] readAns)
         {
-            throw new NotImplementedException("issue #3: Read values by plant and unit, read a recipe's initial values, write control-recipe values");
+            _Rdbh* rdbh = this.Rdbh;
+            readAns = new RdReadAns[0];
+            using (marshal_context context = new marshal_context())
+            {
+                _RdUnitReadReq* req = context.ToNativeArray<RdUnitReadReq, _RdUnitReadReq>(unitReadReq, context.MarshalRdUnitReadReq);
+                _RdReadAns* ans = context.NewReadAns(unitReadReq.Length);
+                if (NativeMethods.RdWaitUnitRead(rdbh, accessNo, unitReadReq.Length, req, ans) != 0)
+                {
+                    return getErrorCode("RdWaitUnitRead");
+                }
+                readAns = RdbhCommon.ToStructures<RdReadAns>(ans, unitReadReq.Length);
+            }
+            return 0;
         }
 
         /// <summary>
@@ -52,9 +65,23 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="initReadReq">初期値読出情報</param>
         /// <param name="readAns">読出結果</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitInitRead(byte accessNo, short groupNo, short recipeNo, RdInitReadReq[] initReadReq, out RdReadAns[] readAns)
+        public unsafe ulong RdWaitInitRead(byte accessNo, short groupNo, short recipeNo, RdInitReadReq[] initReadReq, out RdReadAns[] readAns)
         {
-            throw new NotImplementedException("issue #3: Read values by plant and unit, read a recipe's initial values, write control-recipe values");
+            validateRecipeGroupNo(groupNo, "RdWaitInitRead");
+            validateRange(recipeNo >= 1, "recipeNo", Resource.ArgumentOutOfRangeException_RDBHRcpNoOutOfRange, RDBHErrorCode.RdbhErrInvalidRcpNo, "RdWaitInitRead");
+            _Rdbh* rdbh = this.Rdbh;
+            readAns = new RdReadAns[0];
+            using (marshal_context context = new marshal_context())
+            {
+                _RdInitReadReq* req = context.ToNativeArray<RdInitReadReq, _RdInitReadReq>(initReadReq, context.MarshalRdInitReadReq);
+                _RdReadAns* ans = context.NewReadAns(initReadReq.Length);
+                if (NativeMethods.RdWaitInitRead(rdbh, accessNo, groupNo, recipeNo, initReadReq.Length, req, ans) != 0)
+                {
+                    return getErrorCode("RdWaitInitRead");
+                }
+                readAns = RdbhCommon.ToStructures<RdReadAns>(ans, initReadReq.Length);
+            }
+            return 0;
         }
 
         /// <summary>
@@ -66,9 +93,22 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="wrtReq">書き込み要求情報</param>
         /// <param name="wrtAns">書き込み結果</param>
         /// <returns>関数実行結果</returns>
-        public ulong RdWaitWcfm(byte accessNo, short groupNo, int ndt, RdWriteReq[] wrtReq, out ushort[] wrtAns)
+        public unsafe ulong RdWaitWcfm(byte accessNo, short groupNo, int ndt, RdWriteReq[] wrtReq, out ushort[] wrtAns)
         {
-            throw new NotImplementedException("issue #3: Read values by plant and unit, read a recipe's initial values, write control-recipe values");
+            validateRecipeGroupNo(groupNo, "RdWaitWcfm");
+            _Rdbh* rdbh = this.Rdbh;
+            wrtAns = new ushort[0];
+            using (marshal_context context = new marshal_context())
+            {
+                _RdWrtReq* req = context.ToNativeArray<RdWriteReq, _RdWrtReq>(wrtReq, context.MarshalRdWriteReq);
+                ushort* ans = context.NewArray<ushort>(ndt);
+                if (NativeMethods.RdWaitWcfm(rdbh, accessNo, groupNo, ndt, req, ans) != 0)
+                {
+                    return getErrorCode("RdWaitWcfm");
+                }
+                wrtAns = new ReadOnlySpan<ushort>(ans, ndt).ToArray();
+            }
+            return 0;
         }
     }
 }
