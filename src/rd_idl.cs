@@ -158,3 +158,36 @@ internal unsafe struct _RdItemAtrReq
     public char* commonName;
     public char* itemName;
 }
+
+/// <summary> アイテム表示パラメータ情報 (名前は Constants の長さ: コモンブロック名・アイテム名・EU単位 8、アイテムコメント 16) </summary>
+internal unsafe struct _RdItemDsp
+{
+    public fixed byte commonName[8];
+    public fixed byte itemName[8];
+    public fixed byte engUnit[8];
+    public ushort array1;
+    public ushort array2;
+    public byte dataType;
+    public byte dataSize;
+    public byte figure;
+    public byte format;
+    public byte dispForm;
+    public byte dpType;
+    public byte decimalPoint;
+    public byte xPosition;
+    public byte yPosition;
+    public byte incDecMethod;
+    public byte accessLevel;
+    public byte dblAuthentication;
+    public fixed byte itemComment[16];
+    public ushort rtnCode;
+    public byte unitRcpNo;
+    public byte opeStepNo;
+}
+
+/// <summary> アイテムメニュー情報 </summary>
+internal unsafe struct _RdItemMenu
+{
+    public fixed byte menuLabel[16];
+    public fixed byte entryData[16];
+}
