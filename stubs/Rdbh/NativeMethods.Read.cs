@@ -50,15 +50,11 @@ internal static unsafe partial class NativeMethods
         lock (Sync)
         {
             RdbhGroup group;
-            ushort code = FindGroup(rdbh, groupNo, out group);
+            RdbhRecipe recipe;
+            ushort code = FindRecipe(rdbh, groupNo, recipeNo, out group, out recipe);
             if (code != 0)
             {
                 return Result(code);
-            }
-            RdbhRecipe recipe = group.FindRecipe(recipeNo);
-            if (recipe == null)
-            {
-                return Result((ushort)RDBHErrorCode.RdbhErrInvalidRcpNo);
             }
             for (int i = 0; i < ndt; i++)
             {

@@ -71,9 +71,9 @@ internal static unsafe partial class NativeMethods
     {
         lock (Sync)
         {
+            RdbhGroup group;
             RdbhRecipe recipe;
-            _RdRcpKind kind = new _RdRcpKind { rcpNo = rcpNo, rcpKind = (short)RdRcpDataType.Rd_RcpKindRcpNo };
-            ushort code = FindRecipe(rdbh, groupNo, &kind, out recipe);
+            ushort code = FindRecipe(rdbh, groupNo, rcpNo, out group, out recipe);
             if (code != 0)
             {
                 return Result(code);
@@ -115,14 +115,5 @@ internal static unsafe partial class NativeMethods
             *ndt = lines.Count;
             return Result(0);
         }
-    }
-
-    /// <summary> The session's group's recipe that kind names: 0, or the detail code of the group or recipe that is missing. </summary>
-    private static ushort FindRecipe(_Rdbh* rdbh, short groupNo, _RdRcpKind* kind, out RdbhRecipe recipe)
-    {
-        RdbhGroup group;
-        recipe = null;
-        ushort code = FindGroup(rdbh, groupNo, out group);
-        return code != 0 ? code : group.FindRecipe(kind, out recipe);
     }
 }

@@ -72,6 +72,27 @@ internal static unsafe partial class NativeMethods
         return group == null ? (ushort)RDBHErrorCode.RdbhErrNotExistRcpGroup : (ushort)0;
     }
 
+    /// <summary> The session's group and its recipe: 0, or the detail code of what is missing. </summary>
+    private static ushort FindRecipe(_Rdbh* rdbh, short groupNo, short recipeNo, out RdbhGroup group, out RdbhRecipe recipe)
+    {
+        ushort code = FindGroup(rdbh, groupNo, out group);
+        recipe = group == null ? null : group.FindRecipe(recipeNo);
+        if (code == 0 && recipe == null)
+        {
+            code = (ushort)RDBHErrorCode.RdbhErrInvalidRcpNo;
+        }
+        return code;
+    }
+
+    /// <summary> The session's group's recipe that kind names: 0, or the detail code of the group or recipe that is missing. </summary>
+    private static ushort FindRecipe(_Rdbh* rdbh, short groupNo, _RdRcpKind* kind, out RdbhRecipe recipe)
+    {
+        RdbhGroup group;
+        recipe = null;
+        ushort code = FindGroup(rdbh, groupNo, out group);
+        return code != 0 ? code : group.FindRecipe(kind, out recipe);
+    }
+
     public static uint RdOpen(char* projectName, int option, _Rdbh** pp)
     {
         string name = new string(projectName);

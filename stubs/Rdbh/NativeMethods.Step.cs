@@ -163,13 +163,8 @@ internal static unsafe partial class NativeMethods
     /// <summary> A unit recipe of the recipe that a kind names: 0, or the detail code of the missing group, recipe, batch or unit recipe. </summary>
     private static ushort FindUnitRecipe(_Rdbh* rdbh, short groupNo, _RdRcpKind* rcpKind, short unitRcpNo, out RdbhUnitRecipe unitRecipe)
     {
-        RdbhGroup group;
-        RdbhRecipe recipe = null;
-        ushort code = FindGroup(rdbh, groupNo, out group);
-        if (code == 0)
-        {
-            code = group.FindRecipe(rcpKind, out recipe);
-        }
+        RdbhRecipe recipe;
+        ushort code = FindRecipe(rdbh, groupNo, rcpKind, out recipe);
         unitRecipe = code == 0 ? recipe.UnitRecipes.FirstOrDefault(u => u.UnitRcpNo == unitRcpNo) : null;
         return code == 0 && unitRecipe == null ? (ushort)RDBHErrorCode.RdbhErrInvalidUnitRcpNo : code;
     }

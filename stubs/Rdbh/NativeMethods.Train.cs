@@ -121,18 +121,6 @@ internal static unsafe partial class NativeMethods
         }
     }
 
-    /// <summary> The session's group and its recipe: 0, or the detail code of what is missing. </summary>
-    private static ushort FindRecipe(_Rdbh* rdbh, short groupNo, short recipeNo, out RdbhGroup group, out RdbhRecipe recipe)
-    {
-        ushort code = FindGroup(rdbh, groupNo, out group);
-        recipe = group == null ? null : group.FindRecipe(recipeNo);
-        if (code == 0 && recipe == null)
-        {
-            code = (ushort)RDBHErrorCode.RdbhErrInvalidRcpNo;
-        }
-        return code;
-    }
-
     /// <summary> A train of the session's group on which the recipe runs: 0, or the detail code of what is missing. </summary>
     private static ushort FindTrain(_Rdbh* rdbh, short groupNo, short recipeNo, char* trainName, out RdbhTrain train)
     {

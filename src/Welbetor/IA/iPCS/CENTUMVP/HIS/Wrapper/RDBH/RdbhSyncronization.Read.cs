@@ -18,7 +18,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         {
             validateRecipeGroupNo(groupNo, "RdWaitRead");
             _Rdbh* rdbh = this.Rdbh;
-            readAns = new RdReadAns[readReq.Length];
+            readAns = new RdReadAns[0];
             using (marshal_context context = new marshal_context())
             {
                 _RdReadReq* req = context.ToNativeArray<RdReadReq, _RdReadReq>(readReq, context.MarshalRdReadReq);
