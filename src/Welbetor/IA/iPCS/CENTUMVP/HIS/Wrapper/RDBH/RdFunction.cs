@@ -28,9 +28,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <summary> Error code: rdbh_errcod </summary>
         public ulong[] ErrCode
         {
-            // This property has only a setter. It copies at most RDFuncMaxNum (64) values, and
-            // each ulong is cast to uint, so the upper 32 bits are dropped (0x1_0000_0005 is
-            // stored as 5).
+            get { return this.errCode == null ? null : Array.ConvertAll(this.errCode, code => (ulong)code); }
+            // The setter copies at most RDFuncMaxNum (64) values, and each ulong is cast to uint,
+            // so the upper 32 bits are dropped (0x1_0000_0005 is stored as 5).
             set
             {
                 // A default struct has no array yet, so one is allocated on the first set.
