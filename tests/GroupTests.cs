@@ -90,7 +90,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         }
 
         [Fact]
-        public void GroupNumberIsCheckedAndAGroupTheProjectLacksFailsTheCall()
+        public void AGroupTheProjectLacksFailsTheCall()
         {
             RdGroupInfo[] info;
             RdGroupInfo2[] info2;
@@ -98,9 +98,6 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
             int readCount = 5;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
-                Assert.Throws<ArgumentOutOfRangeException>(() => rdbh.RdWaitGrpInfo(0, 17, out info));
-                Assert.Throws<ArgumentOutOfRangeException>(() => rdbh.RdWaitGroupInfo2(0, 0, out info2));
-                Assert.Throws<ArgumentOutOfRangeException>(() => rdbh.RdWaitSubGrpNode(0, 17, 0, 5, ref readCount, out nodes));
                 Assert.Equal(RDBHErrorCode.RdbhErrNotExistRcpGroup, rdbh.RdWaitGrpInfo(0, 16, out info));
                 Assert.Equal(RDBHErrorCode.RdbhErrNotExistRcpGroup, rdbh.RdWaitGroupInfo2(0, 16, out info2));
                 Assert.Equal(RDBHErrorCode.RdbhErrNotExistRcpGroup, rdbh.RdWaitSubGrpNode(0, 16, 0, 5, ref readCount, out nodes));

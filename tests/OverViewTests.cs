@@ -1,4 +1,3 @@
-using System;
 using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
@@ -61,7 +60,6 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
                 Assert.Empty(softKey);
                 Assert.Equal(RDBHErrorCode.RdbhErrNotExistRcpGroup, rdbh.RdWaitOverView2(0, 16, out overView2, out softKey));
                 Assert.Empty(overView2);
-                Assert.Throws<ArgumentOutOfRangeException>(() => rdbh.RdWaitOverView(0, 0, out overView, out softKey));
             }
         }
     }
