@@ -71,6 +71,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
             Assert.Equal("degC", atr.EngUnit);
             Assert.Equal((byte)ValueTypeCode.Float64, atr.DataType);
             Assert.Equal(8, atr.DataSize);
+            Assert.Equal(2, atr.FcsdType);
+            Assert.Equal(8, atr.FcsdSize);
+            Assert.Equal(11, atr.MenuTopNumber);
             Assert.Equal(1, atr.TrendGather);
             Assert.Equal(4, atr.DataControl);
             Assert.Equal(3, atr.MenuNumber);

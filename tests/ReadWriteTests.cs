@@ -96,16 +96,17 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         }
 
         [Fact]
-        public void AWriteToAMissingBatchBlockOrItemGivesItsCodeAndChangesNothing()
+        public void AWriteToAMissingBatchBlockOrItemOrOfAnotherTypeGivesItsCodeAndChangesNothing()
         {
             ushort[] wrtAns;
             RdReadAns[] read;
+            RdWriteReq otherType = new RdWriteReq { BatchID = "BATCH-001", CommonBlockName = "FORMULA", ItemName = "TEMP", Data = new RdData { Sint32 = 25 }, Type = ValueTypeCode.Sint32 };
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
-                Assert.Equal(0ul, rdbh.RdWaitWcfm(0, 1, 3, new[] { Write("BATCH-999", "FORMULA", "TEMP", 99), Write("BATCH-001", "NOBLOCK", "TEMP", 99), Write("BATCH-001", "FORMULA", "NOITEM", 99) }, out wrtAns));
+                Assert.Equal(0ul, rdbh.RdWaitWcfm(0, 1, 4, new[] { Write("BATCH-999", "FORMULA", "TEMP", 99), Write("BATCH-001", "NOBLOCK", "TEMP", 99), Write("BATCH-001", "FORMULA", "NOITEM", 99), otherType }, out wrtAns));
                 rdbh.RdWaitRead(0, 1, new[] { new RdReadReq { BatchID = "BATCH-001", CommonName = "FORMULA", ItemName = "TEMP" } }, out read);
             }
-            Assert.Equal(new[] { RDBHErrorCode.RdbhErrNotExistBatchID & 0xFFFF, RDBHErrorCode.RdbhErrNotExistCommonName & 0xFFFF, RDBHErrorCode.RdbhErrNotExistItem & 0xFFFF }, Array.ConvertAll(wrtAns, c => (ulong)c));
+            Assert.Equal(new[] { RDBHErrorCode.RdbhErrNotExistBatchID & 0xFFFF, RDBHErrorCode.RdbhErrNotExistCommonName & 0xFFFF, RDBHErrorCode.RdbhErrNotExistItem & 0xFFFF, RDBHErrorCode.RdbhErrReqPara & 0xFFFF }, Array.ConvertAll(wrtAns, c => (ulong)c));
             Assert.Equal(80.5, read[0].Rd);
         }
     }

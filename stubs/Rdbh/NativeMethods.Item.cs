@@ -29,6 +29,9 @@ internal sealed partial class RdbhItem
     public byte DblAuthentication { get; set; }
     public ushort DataControl { get; set; }
     public byte CDataType { get; set; }
+    public byte FcsdType { get; set; }
+    public byte FcsdSize { get; set; }
+    public ushort MenuTopNumber { get; set; }
     /// <summary> The item's place in the recipe's display list (0: not displayed). </summary>
     public short DspOrder { get; set; }
     /// <summary> The unit recipe and operation step under which the item is displayed. </summary>
@@ -130,6 +133,8 @@ internal static unsafe partial class NativeMethods
             itemAtr->array2Num = item.Array2Num;
             itemAtr->dataType = (byte)item.Type;
             itemAtr->dataSize = item.Size;
+            itemAtr->fcsdType = item.FcsdType;
+            itemAtr->fcsdSize = item.FcsdSize;
             itemAtr->figure = item.Figure;
             itemAtr->format = item.Format;
             itemAtr->dispForm = item.DispForm;
@@ -145,6 +150,7 @@ internal static unsafe partial class NativeMethods
             itemAtr->tableNo = item.TableNo;
             itemAtr->dblAuthentication = item.DblAuthentication;
             itemAtr->dataControl = item.DataControl;
+            itemAtr->menuTopNumber = item.MenuTopNumber;
             itemAtr->menuNumber = (ushort)item.Menus.Count;
             SetText(itemAtr->itemComment, 16, item.Comment);
             itemAtr->cDataType = item.CDataType;

@@ -64,7 +64,7 @@ internal static unsafe partial class NativeMethods
         }
     }
 
-    /// <summary> Writes each request's value, read as its type, into its batch's control recipe; wrtAns: each record's code. </summary>
+    /// <summary> Writes each request's value, of the item's type, into its batch's control recipe; wrtAns: each record's code (another type: RdbhErrReqPara). </summary>
     public static uint RdWaitWcfm(_Rdbh* rdbh, byte accessNo, short groupNo, int ndt, _RdWrtReq* wrtReq, ushort* wrtAns)
     {
         lock (Sync)
@@ -83,6 +83,11 @@ internal static unsafe partial class NativeMethods
                 wrtAns[i] = batch == null
                     ? (ushort)RDBHErrorCode.RdbhErrNotExistBatchID
                     : FindElement(batch.Recipe, wrtReq[i].commonName, wrtReq[i].itemName, wrtReq[i].array1, wrtReq[i].array2, out item, out index);
+                if (wrtAns[i] == 0 && wrtReq[i].type != (byte)item.Type)
+                {
+                    // 項目の型と異なる型の値は書き込まない
+                    wrtAns[i] = (ushort)RDBHErrorCode.RdbhErrReqPara;
+                }
                 if (wrtAns[i] == 0)
                 {
                     batch.Values[item][index].SetValueObject(((FcDbDataValue*)wrtReq[i].data)->GetValueObject((ValueTypeCode)wrtReq[i].type));
