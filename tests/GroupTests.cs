@@ -9,12 +9,14 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void ReadsTheGroupsRecord()
         {
-            RdGroupInfo[] info;
+            RdGroupInfo[] info, again;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitGrpInfo(0, 1, out info));
+                rdbh.RdWaitGrpInfo(0, 1, out again);
             }
             RdGroupInfo g = Assert.Single(info);
+            Assert.True(g == again[0]);
             Assert.Equal((short)1, g.GroupNo);
             Assert.Equal((short)20, g.MaxRcpNo);
             Assert.Equal((byte)1, g.Id);
@@ -27,12 +29,15 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void ReadsTheGroupsRecordWithItsFlagDefinitions()
         {
-            RdGroupInfo2[] info;
+            RdGroupInfo2[] info, again;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitGroupInfo2(0, 1, out info));
+                rdbh.RdWaitGroupInfo2(0, 1, out again);
             }
             RdGroupInfo2 g = Assert.Single(info);
+            Assert.True(g == again[0]);
+            Assert.True(new RdFlagDef("RED", "Normal end") == new RdFlagDef("RED", "Normal end"));
             Assert.Equal("反応グループ 1", g.GroupComment);
             Assert.Equal(2u, g.HalfPanel);
             Assert.Equal(Constants.MaxNoOfFlags, g.FlagDefinitions.Length);
@@ -44,11 +49,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void ReadsEachGroupsCommentAndServersUpToTheRequestedCount()
         {
-            RdRcpGrpNoComment[] groups;
+            RdRcpGrpNoComment[] groups, again;
             int ndt = 16;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitRcpGroupComment(0, ref ndt, out groups));
+                rdbh.RdWaitRcpGroupComment(0, ref ndt, out again);
+                Assert.True(groups[1] == again[1]);
                 Assert.Equal(2, ndt);
                 Assert.Equal(new short[] { 1, 2 }, Array.ConvertAll(groups, g => g.GroupNo));
                 Assert.Equal("Utility group", groups[1].GroupComment);

@@ -21,7 +21,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void ReadsEachRequestedItemsAttributesAndTheCommentWhenTheOptionAsksForIt()
         {
-            RdItemInfo[] inf;
+            RdItemInfo[] inf, again;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitItemInf(0, 1, new[]
@@ -30,7 +30,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
                     Req("BATCH-001", "FORMULA", "QTY", RdItemInfoReqOption.Rd_OptItemInfCtrlRecipe),
                     Req("BATCH-001", "FORMULA", "RATIO"),
                 }, out inf));
+                rdbh.RdWaitItemInf(0, 1, new[] { Req("BATCH-001", "FORMULA", "TEMP") }, out again);
             }
+            Assert.True(inf[0] == again[0]);
             Assert.Equal("TEMP", inf[0].ItemName);
             Assert.Equal("degC", inf[0].EngUnit);
             Assert.Equal((byte)ValueTypeCode.Float64, inf[0].DataType);
@@ -62,11 +64,15 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void ReadsAnItemsFullAttributesWithCheckDataAsTheirDataTypesSay()
         {
-            RdItemAtr atr;
+            RdItemAtr atr, again;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitItemAtr(0, 1, Batch1, new RdItemAtrReq { CommonName = "FORMULA", ItemName = "TEMP" }, out atr));
+                rdbh.RdWaitItemAtr(0, 1, Batch1, new RdItemAtrReq { CommonName = "FORMULA", ItemName = "TEMP" }, out again);
             }
+            Assert.True(atr == again);
+            Assert.Equal(atr.GetHashCode(), again.GetHashCode());
+            Assert.True(atr.CheckInf[0].Data1 == new CheckData { Float64 = 20.0 });
             Assert.Equal("TEMP", atr.ItemName);
             Assert.Equal("degC", atr.EngUnit);
             Assert.Equal((byte)ValueTypeCode.Float64, atr.DataType);

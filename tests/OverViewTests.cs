@@ -8,12 +8,15 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void RdWaitOverViewReadsTheGroupsItemsAndSoftKeys()
         {
-            RdOverView[] overView;
-            RdSoftKey[] softKey;
+            RdOverView[] overView, overViewAgain;
+            RdSoftKey[] softKey, softKeyAgain;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitOverView(0, 1, out overView, out softKey));
+                rdbh.RdWaitOverView(0, 1, out overViewAgain, out softKeyAgain);
             }
+            Assert.True(overView[1] == overViewAgain[1]);
+            Assert.True(softKey[0] == softKeyAgain[0]);
             Assert.Equal(3, overView.Length);
             Assert.Equal("FORMULA", overView[1].CommonName);
             Assert.Equal("RATIO", overView[1].ItemName);
@@ -31,12 +34,14 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void RdWaitOverView2ReadsTheSameItemsWithTwoBytePositions()
         {
-            RdOverView2[] overView;
+            RdOverView2[] overView, overViewAgain;
             RdSoftKey[] softKey;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitOverView2(0, 1, out overView, out softKey));
+                rdbh.RdWaitOverView2(0, 1, out overViewAgain, out softKey);
             }
+            Assert.True(overView[1] == overViewAgain[1]);
             Assert.Equal(3, overView.Length);
             Assert.Equal("RATIO", overView[1].ItemName);
             Assert.Equal(2, overView[1].Array1);

@@ -90,6 +90,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
                 reader.RdWaitInitRead(0, 1, 1, new[] { Init("WRTEST") }, out init);
             }
             Assert.Equal(new ushort[] { 0 }, wrtAns);
+            Assert.True(Write("BATCH-001", "FORMULA", "WRTEST", 12.5) == Write("BATCH-001", "FORMULA", "WRTEST", 12.5));
             Assert.Equal(12.5, read[0].Rd);
             Assert.Equal(12.5, unit[0].Rd);
             Assert.Equal(10.0, init[0].Rd);

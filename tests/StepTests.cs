@@ -22,7 +22,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
                 Assert.Equal(3, steps[2].StepNo);
                 Assert.Equal(1, steps[2].StepAtr);
                 Assert.Equal(1, steps[2].UnitRcpNo);
+                RdUnitStepInfo first = steps[0];
                 Assert.Equal(0ul, rdbh.RdWaitUnitStepInfo(0, 1, new RdRcpKind("BATCH-001", (short)RdRcpDataType.Rd_RcpKindBatchId), 1, ref two, out steps));
+                Assert.True(first == steps[0]);
             }
             Assert.Equal(2, two);
             Assert.Equal("加熱 HEAT", steps[1].StepComment);
@@ -31,12 +33,14 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void ReadsAnOperationsSteps()
         {
-            RdOperationStepInfo[] steps;
+            RdOperationStepInfo[] steps, again;
             int listNum = 8;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitOperationStepInfo(0, 1, Recipe1, 1, 1, ref listNum, out steps));
+                rdbh.RdWaitOperationStepInfo(0, 1, Recipe1, 1, 1, ref listNum, out again);
             }
+            Assert.True(steps[1] == again[1]);
             Assert.Equal(2, listNum);
             Assert.Equal("B液投入", steps[1].StepComment);
             Assert.Equal(2, steps[1].StepNo);
@@ -49,12 +53,14 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         [Fact]
         public void ReadsAPhasesSteps()
         {
-            RdPhaseStepInfo[] steps;
+            RdPhaseStepInfo[] steps, again;
             int listNum = 8;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitPhaseStepInfo(0, 1, Recipe1, 1, 1, 1, ref listNum, out steps));
+                rdbh.RdWaitPhaseStepInfo(0, 1, Recipe1, 1, 1, 1, ref listNum, out again);
             }
+            Assert.True(steps[1] == again[1]);
             Assert.Equal(2, listNum);
             Assert.Equal("流量到達", steps[1].StepComment);
             Assert.Equal("FEED-A", steps[1].OperationName);

@@ -21,6 +21,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
             RdTrainName train = Assert.Single(trains);
             Assert.Equal("TRAIN1", train.TrainName);
             Assert.Equal("Reaction line 1", train.TrainComment);
+            Assert.True(train == new RdTrainName { TrainName = "TRAIN1", TrainComment = "Reaction line 1" });
         }
 
         [Fact]
@@ -48,6 +49,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
             }
             Assert.Equal(2, ndt);
             Assert.Equal(new[] { "PLANT1/REACTOR1", "PLANT1/TANK1" }, Array.ConvertAll(units, u => u.PlantName + "/" + u.UnitName));
+            Assert.True(units[0] == new RdUnitName { PlantName = "PLANT1", UnitName = "REACTOR1" });
         }
 
         [Fact]

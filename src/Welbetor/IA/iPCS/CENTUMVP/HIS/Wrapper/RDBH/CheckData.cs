@@ -289,6 +289,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         #region Public - オプション
         // Public - オプション
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// Check data equality.
         /// </summary>
@@ -297,7 +304,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <returns>Equal or not</returns>
         public static bool operator ==(CheckData arg1, CheckData arg2)
         {
-            // Delegates to Equals, which this struct does not override.
+            // Delegates to Equals, which compares the byte array by content.
             return arg1.Equals(arg2);
         }
 

@@ -563,6 +563,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return second ^ first;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// It determines that the object arg1 and those of the object arg2 are whether equal or not. 
         /// </summary>
@@ -574,8 +581,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// </param>
         public static bool operator ==(RdTrainName arg1, RdTrainName arg2)
         {
-            // This uses the Equals inherited from ValueType, because the struct does not override
-            // Equals.
+            // Delegates to Equals, which compares the byte arrays by content.
             return arg1.Equals(arg2);
         }
 
@@ -724,6 +730,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return second ^ first;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// It determines that the object arg1 and those of the object arg2 are whether equal or not. 
         /// </summary>
@@ -735,8 +748,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// </param>
         public static bool operator ==(RdFlagDef arg1, RdFlagDef arg2)
         {
-            // Delegates to the inherited ValueType.Equals, because the struct does not override
-            // Equals.
+            // Delegates to Equals, which compares the arrays by content.
             return arg1.Equals(arg2);
         }
 
@@ -1105,6 +1117,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return gint.GetHashCode() ^ second ^ first;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// It determines that the object arg1 and those of the object arg2 are whether equal or not. 
         /// </summary>
@@ -1116,8 +1135,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// </param>
         public static bool operator ==(RdGroupInfo arg1, RdGroupInfo arg2)
         {
-            // Delegates to the inherited ValueType.Equals, because the struct does not override
-            // Equals.
+            // Delegates to Equals, which compares the arrays by content.
             return arg1.Equals(arg2);
         }
 
@@ -1513,6 +1531,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return gint.GetHashCode() ^ second ^ first;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// It determines that the object arg1 and those of the object arg2 are whether equal or not. 
         /// </summary>
@@ -1524,8 +1549,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// </param>
         public static bool operator ==(RdGroupInfo2 arg1, RdGroupInfo2 arg2)
         {
-            // Delegates to the inherited ValueType.Equals, because the struct does not override
-            // Equals.
+            // Delegates to Equals, which compares the arrays by content.
             return arg1.Equals(arg2);
         }
 

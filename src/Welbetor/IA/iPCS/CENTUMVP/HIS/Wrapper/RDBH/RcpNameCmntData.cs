@@ -35,21 +35,31 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <returns>Hash code</returns>
         public override int GetHashCode()
         {
-            // A null field adds 0 to the hash, while an empty string adds its own hash. So null
-            // and "" hash differently even though both getters return empty.
+            // A null or empty field adds 0 to the hash, so null and "" hash the same, as both
+            // getters return empty.
             int name = 0;
-            if (this.recipeName != null)
+            if (!string.IsNullOrEmpty(this.recipeName))
             {
                 name = this.recipeName.GetHashCode();
             }
 
             int comment = 0;
-            if (this.recipeComment != null)
+            if (!string.IsNullOrEmpty(this.recipeComment))
             {
                 comment = this.recipeComment.GetHashCode();
             }
 
             return comment ^ name;
+        }
+
+        /// <summary>
+        /// RcpNameCmntData equality: the name and comment as the properties read them.
+        /// </summary>
+        /// <param name="obj">RcpNameCmntData Data</param>
+        /// <returns>Equal or not</returns>
+        public override bool Equals(object obj)
+        {
+            return obj is RcpNameCmntData && this.RecipeName == ((RcpNameCmntData)obj).RecipeName && this.RecipeComment == ((RcpNameCmntData)obj).RecipeComment;
         }
         #endregion
 
@@ -63,7 +73,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <returns>Equal or not</returns>
         public static bool operator ==(RcpNameCmntData arg1, RcpNameCmntData arg2)
         {
-            // Delegates to Equals, which this struct does not override.
+            // Delegates to Equals, which compares what the properties read.
             return arg1.Equals(arg2);
         }
 

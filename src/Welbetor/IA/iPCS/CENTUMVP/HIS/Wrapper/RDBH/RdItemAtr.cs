@@ -500,9 +500,12 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             hash = 0;
             if (checkInfos != null)
             {
-                // Hashes the array reference, not its contents, so equal elements in separate
-                // arrays usually give different hashes.
-                hash = checkInfos.GetHashCode();
+                // Hashes the elements, so equal elements in separate arrays give the same hash,
+                // as Equals compares them.
+                foreach (CheckInfo checkInfo in checkInfos)
+                {
+                    hash ^= checkInfo.GetHashCode();
+                }
             }
             byte accessLevel = this.accessLevel;
             ushort num = this.array1Num;
@@ -563,6 +566,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             int hash6 = hash5 ^ hash2;
             int hash7 = hash6 ^ hash3;
             return hash7;
+        }
+
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return InnerCommon.Utility.FieldsEqual(this, obj);
         }
 
         public static bool operator ==(RdItemAtr arg1, RdItemAtr arg2)

@@ -187,6 +187,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         #region // 比較演算子
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// 比較演算子「==」
         /// </summary>
@@ -196,8 +203,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         [return: MarshalAs(UnmanagedType.U1)]
         public static Boolean operator ==(RdOperationStepInfo arg1, RdOperationStepInfo arg2)
         {
-            // ValueType.Equals compares every field, padding included. Byte-array fields compare
-            // by reference, so they match only when they are the same array instance.
+            // Equals compares every field, padding included. Byte-array fields compare by content.
             return arg1.Equals(arg2);
         }
 

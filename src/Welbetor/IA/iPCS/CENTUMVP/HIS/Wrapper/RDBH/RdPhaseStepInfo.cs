@@ -165,6 +165,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         #region // 比較演算子
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// 比較演算子「==」
         /// </summary>
@@ -174,7 +181,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         [return: MarshalAs(UnmanagedType.U1)]
         public static Boolean operator ==(RdPhaseStepInfo arg1, RdPhaseStepInfo arg2)
         {
-            // Field-by-field ValueType.Equals. Arrays match only when they are the same instance.
+            // Field-by-field Equals. Arrays compare by content.
             return arg1.Equals(arg2);
         }
 

@@ -96,6 +96,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         #region // 比較演算子
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// 比較演算子「==」
         /// </summary>
@@ -105,7 +112,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         [return: MarshalAs(UnmanagedType.U1)]
         public static Boolean operator ==(RdUnitName arg1, RdUnitName arg2)
         {
-            // Field-by-field ValueType.Equals. The byte arrays compare by reference.
+            // Field-by-field Equals. The byte arrays compare by content.
             return arg1.Equals(arg2);
         }
 

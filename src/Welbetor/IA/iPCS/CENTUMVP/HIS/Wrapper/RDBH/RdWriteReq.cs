@@ -211,6 +211,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
     
         #region // 比較演算子
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// 比較演算子「==」
         /// </summary>
@@ -220,7 +227,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         [return: MarshalAs(UnmanagedType.U1)]
         public static Boolean operator ==(RdWriteReq arg1, RdWriteReq arg2)
         {
-            // Field-by-field ValueType.Equals. Byte arrays compare by reference.
+            // Field-by-field Equals. Byte arrays compare by content.
             return arg1.Equals(arg2);
         }
 

@@ -442,13 +442,20 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return result29 ^ result30 ^ result31 ^ result32;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return InnerCommon.Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// Overloaded方法
         /// </summary>
         public static bool operator == (RdItemInfo arg1, RdItemInfo arg2) 
         {
-            // Equality is left to ValueType.Equals. The hash above uses every field except the
-            // padding.
+            // Equality is left to Equals, which compares the arrays by content. The hash above uses
+            // every field except the padding.
             return arg1.Equals(arg2);
         }
 

@@ -102,6 +102,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return array1.GetHashCode() ^ array2.GetHashCode() ^ xPosition.GetHashCode() ^ yPosition.GetHashCode() ^ result9 ^ result10;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return InnerCommon.Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// Overloaded方法
         /// </summary>

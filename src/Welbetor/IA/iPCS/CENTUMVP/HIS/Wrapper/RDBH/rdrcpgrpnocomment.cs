@@ -178,12 +178,19 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return temp.GetHashCode() ^ result14 ^ result15 ^ result16;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return InnerCommon.Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// Overloaded方法
         /// </summary>
         public static bool operator == (RdRcpGrpNoComment arg1, RdRcpGrpNoComment arg2) 
         {
-            // Defers to ValueType.Equals. The operators and the hash must change together if field
+            // Defers to Equals. The operators and the hash must change together if field
             // comparison changes.
             return arg1.Equals(arg2);
         }

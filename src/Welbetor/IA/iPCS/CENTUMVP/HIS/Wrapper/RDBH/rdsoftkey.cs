@@ -94,6 +94,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return result6 ^ result7;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return InnerCommon.Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// Overloaded方法
         /// </summary>

@@ -127,6 +127,13 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             return temp1_1.GetHashCode() ^ temp1 ^ result36;
         }
 
+        /// <inheritdoc/>
+        public override bool Equals(object obj)
+        {
+            // Compares every field, the array fields by their contents.
+            return InnerCommon.Utility.FieldsEqual(this, obj);
+        }
+
         /// <summary>
         /// Overloaded方法
         /// </summary>
