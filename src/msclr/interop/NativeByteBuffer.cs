@@ -50,6 +50,7 @@ using System.Runtime.InteropServices;
             if (disposing == true)
             {
                 Module1.free(this._ptr);
+                this._ptr = null;
                 return;
             }
 

@@ -40,9 +40,9 @@ namespace msclr.interop
         {
             if (toPtr != null)
             {
-                // Released with the 8-byte record size through the same delete used by the native
+                // Released with the record's size through the same delete used by the native
                 // side.
-                Module1.delete(toPtr, 8u);
+                Module1.delete(toPtr, sizeof(_RdBlockItem));
                 toPtr = null;
             }
         }

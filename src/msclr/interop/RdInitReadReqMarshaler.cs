@@ -42,8 +42,8 @@ namespace msclr.interop
             // toPtr is cleared after deletion, so cleanup can run again safely.
             if (toPtr != null)
             {
-                // Released with the 16-byte record size through Module1.delete.
-                Module1.delete(toPtr, 16u);
+                // Released with the record's size through Module1.delete.
+                Module1.delete(toPtr, sizeof(_RdInitReadReq));
                 toPtr = null;
             }
         }

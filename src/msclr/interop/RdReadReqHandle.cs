@@ -62,8 +62,8 @@ namespace msclr.interop
             loc1 = this.toPtr;
             if (loc1 != null)
             {
-                // 16 is the byte size passed to the native delete for _RdReadReq.
-                Module1.delete((void*)loc1, 16);
+                // The record's size is passed to the native delete for _RdReadReq.
+                Module1.delete((void*)loc1, sizeof(_RdReadReq));
                 this.toPtr = null;
             }
         }

@@ -47,9 +47,9 @@ namespace msclr.interop
         {
             if (toPtr != null)
             {
-                // Released through Module1.delete with the 16-byte record size, matching how it
+                // Released through Module1.delete with the record's size, matching how it
                 // was allocated.
-                Module1.delete(toPtr, 16u);
+                Module1.delete(toPtr, sizeof(_RdUnitItemReq));
                 toPtr = null;
             }
         }

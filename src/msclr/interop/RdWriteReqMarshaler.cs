@@ -61,9 +61,9 @@ namespace msclr.interop
         {
             if (toPtr != null)
             {
-                // Freed through Module1.delete with the 40-byte record size, the same release path
+                // Freed through Module1.delete with the record's size, the same release path
                 // the native side uses.
-                Module1.delete(toPtr, 40u);
+                Module1.delete(toPtr, sizeof(_RdWrtReq));
                 toPtr = null;
             }
             //プロパティでの取得で使ったデータの解放 ここから

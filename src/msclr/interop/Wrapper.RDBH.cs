@@ -47,10 +47,9 @@ namespace msclr.interop
 		{
 			if (toPtr != null)
 			{
-				// The request buffer is released through the native deleter with its size, 24
-				// bytes, and the pointer is cleared so a second Dispose or the finalizer never
-				// frees it twice.
-				Module1.delete(toPtr, 24u);
+				// The request buffer is released through the native deleter with its size, and
+				// the pointer is cleared so a second Dispose or the finalizer never frees it twice.
+				Module1.delete(toPtr, sizeof(_RdUnitReadReq));
 				toPtr = null;
 			}
 		}

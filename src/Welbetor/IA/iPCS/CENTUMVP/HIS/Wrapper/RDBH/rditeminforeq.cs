@@ -226,7 +226,7 @@ namespace msclr.interop
             {
                 // The size given here is passed to the sized delete and must stay matched to the
                 // native allocation.
-                Module1.delete(toPtr, 16u);
+                Module1.delete(toPtr, sizeof(_RdItemInfReq));
                 this.toPtr = null;
             }
         }

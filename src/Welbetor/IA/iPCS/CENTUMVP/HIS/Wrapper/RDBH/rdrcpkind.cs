@@ -125,7 +125,7 @@ namespace msclr.interop
             if (toPtr != null)
             {
                 // This size must stay matched to the native allocation of _RdRcpKind.
-                Module1.delete(toPtr, 8u);
+                Module1.delete(toPtr, sizeof(_RdRcpKind));
                 this.toPtr = null;
             }
         }
