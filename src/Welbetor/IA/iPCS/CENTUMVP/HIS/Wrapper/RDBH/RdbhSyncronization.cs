@@ -77,11 +77,11 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
             if (groupNo > 16
                           || groupNo <= 0)
             {
-                ArgumentOutOfRangeException rdbhEx = new ArgumentOutOfRangeException("RDBH : Value of Recipe Group No. is out of valid range.");
+                ArgumentOutOfRangeException rdbhEx = new ArgumentOutOfRangeException("groupNo", "RDBH : Value of Recipe Group No. is out of valid range.");
 
                 // Both strings are copied to unmanaged ANSI memory because the logger takes raw
                 // sbyte pointers.
-                IntPtr pMethodName = Marshal.StringToHGlobalAnsi(this.GetType().Name + "." + MethodBase.GetCurrentMethod().Name);
+                IntPtr pMethodName = Marshal.StringToHGlobalAnsi(this.GetType().Name + "." + methodName);
                 IntPtr pex = Marshal.StringToHGlobalAnsi(rdbhEx.Message);
                 unsafe
                 {
