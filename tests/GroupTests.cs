@@ -54,9 +54,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitRcpGroupComment(0, ref ndt, out groups));
+                Assert.Equal(2, ndt);
                 rdbh.RdWaitRcpGroupComment(0, ref ndt, out again);
                 Assert.True(groups[1] == again[1]);
-                Assert.Equal(2, ndt);
                 Assert.Equal(new short[] { 1, 2 }, Array.ConvertAll(groups, g => g.GroupNo));
                 Assert.Equal("Utility group", groups[1].GroupComment);
                 Assert.Equal("HIS0164", groups[0].ServerName1);

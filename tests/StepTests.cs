@@ -34,11 +34,11 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         public void ReadsAnOperationsSteps()
         {
             RdOperationStepInfo[] steps, again;
-            int listNum = 8;
+            int listNum = 8, againNum = 8;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitOperationStepInfo(0, 1, Recipe1, 1, 1, ref listNum, out steps));
-                rdbh.RdWaitOperationStepInfo(0, 1, Recipe1, 1, 1, ref listNum, out again);
+                rdbh.RdWaitOperationStepInfo(0, 1, Recipe1, 1, 1, ref againNum, out again);
             }
             Assert.True(steps[1] == again[1]);
             Assert.Equal(2, listNum);
@@ -54,11 +54,11 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
         public void ReadsAPhasesSteps()
         {
             RdPhaseStepInfo[] steps, again;
-            int listNum = 8;
+            int listNum = 8, againNum = 8;
             using (RdbhSyncronization rdbh = new RdbhSyncronization())
             {
                 Assert.Equal(0ul, rdbh.RdWaitPhaseStepInfo(0, 1, Recipe1, 1, 1, 1, ref listNum, out steps));
-                rdbh.RdWaitPhaseStepInfo(0, 1, Recipe1, 1, 1, 1, ref listNum, out again);
+                rdbh.RdWaitPhaseStepInfo(0, 1, Recipe1, 1, 1, 1, ref againNum, out again);
             }
             Assert.True(steps[1] == again[1]);
             Assert.Equal(2, listNum);
