@@ -41,7 +41,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon
                 Array array2 = value2 as Array;
                 bool equal = (array1 != null && array2 != null)
                     ? array1.Cast<object>().SequenceEqual(array2.Cast<object>())
-                    : object.Equals(value1, value2);
+                    : ObjectEquals(value1, value2);
                 if (!equal)
                 {
                     return false;
