@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Job 4: sends whose answers arrive with the session's event and are taken by RdRcvAll. </summary>
+    /// <summary> Sends whose answers arrive with the session's event and are taken by RdRcvAll. </summary>
     public class AsyncTests
     {
         private const int Read = (int)RdFunctionType.RdSendRead;

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Issue 5: group information (group records, flag definitions, group comments, sub-group nodes). </summary>
+    /// <summary> Group information (group records, flag definitions, group comments, sub-group nodes). </summary>
     public class GroupTests
     {
         [Fact]

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Job 8: item attributes, the recipe's item display list and item menus. </summary>
+    /// <summary> Item attributes, the recipe's item display list and item menus. </summary>
     public class ItemTests
     {
         private static readonly RdRcpKind Batch1 = new RdRcpKind("BATCH-001", (short)RdRcpDataType.Rd_RcpKindBatchId);

@@ -2,7 +2,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Issue 9: RdWaitOverView / RdWaitOverView2 read a group's overview items and soft keys. </summary>
+    /// <summary> RdWaitOverView / RdWaitOverView2 read a group's overview items and soft keys. </summary>
     public class OverViewTests
     {
         [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Job 2: RdWaitRead reads the control recipe's values by batch. </summary>
+    /// <summary> RdWaitRead reads the control recipe's values by batch. </summary>
     public class ReadTests
     {
         private static RdReadReq Req(string batchID, string commonName, string itemName, short array1 = 0)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Job 3: RdWaitUnitRead reads by plant and unit, RdWaitInitRead a recipe's initial values, RdWaitWcfm writes a control recipe. </summary>
+    /// <summary> RdWaitUnitRead reads by plant and unit, RdWaitInitRead a recipe's initial values, RdWaitWcfm writes a control recipe. </summary>
     public class ReadWriteTests
     {
         private static RdUnitReadReq Unit(string plantName, string unitName, string itemName, short array1 = 0)

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Job 7: the recipe catalogue: RdWaitRcpName, RdWaitRcpInf, RdWaitRcpDesc. </summary>
+    /// <summary> The recipe catalogue: RdWaitRcpName, RdWaitRcpInf, RdWaitRcpDesc. </summary>
     public class RecipeTests
     {
         private const short Depend = (short)RdRcpDataType.Rd_RcpKindDepend;

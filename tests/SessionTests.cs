@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Job 1: open and close a session. </summary>
+    /// <summary> Open and close a session. </summary>
     public class SessionTests
     {
         private static readonly RdReadReq Temp = new RdReadReq { BatchID = "BATCH-001", CommonName = "FORMULA", ItemName = "TEMP" };

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Issue 10: the steps of a unit recipe, an operation and a phase, and the batch's SFC step display. </summary>
+    /// <summary> The steps of a unit recipe, an operation and a phase, and the batch's SFC step display. </summary>
     public class StepTests
     {
         private static readonly RdRcpKind Recipe1 = new RdRcpKind(1, (short)RdRcpDataType.Rd_RcpKindRcpNo);

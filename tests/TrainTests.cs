@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Tests
 {
-    /// <summary> Issue 6: trains, paths and units of a recipe. </summary>
+    /// <summary> Trains, paths and units of a recipe. </summary>
     public class TrainTests
     {
         private static readonly RdRcpKind Recipe1 = new RdRcpKind((short)1, (short)RdRcpDataType.Rd_RcpKindRcpNo);
