@@ -108,7 +108,7 @@ namespace msclr.interop
 			{
 				// As in the request handle, clearing the pointer after the sized delete makes
 				// repeated disposal harmless.
-				Module1.delete(toPtr, 24u);
+				Module1.delete(toPtr, sizeof(_RdReadAns));
 				toPtr = null;
 			}
 		}
@@ -474,7 +474,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 			{
 				// The answer image is freed with the native operator delete, and the field is
 				// nulled so later frees do nothing.
-				Module1.delete(unmanageAnsImage, 24u);
+				Module1.delete(unmanageAnsImage, sizeof(_RdReadAns));
 				unmanageAnsImage = null;
 			}
 		}

@@ -46,7 +46,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         public const int RDReadTblOffset = 512;
 
         /// <summary> DC用UnitReadﾃｰﾌﾞﾙｵﾌｾｯﾄ</summary>
-        public const int RDUnitReadTblOffset = Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Constants.RDReadTblOffset;
+        public const int RDUnitReadTblOffset = RDReadTblOffset;
 
         /// <summary> ﾃﾞﾌｫﾙﾄRD処理ｵﾌﾟｼｮﾝ </summary>
         public const int DefaultOption = 0;
@@ -120,8 +120,8 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         #endregion
 
         /// <summary>
-        /// Public copy of the private maxItemDsp limit. Both hold 512, so change them together.
+        /// Public copy of the private maxItemDsp limit.
         /// </summary>
-        public const int RD_DtMaxItemDsp = 512;
+        public const int RD_DtMaxItemDsp = maxItemDsp;
     }
 }

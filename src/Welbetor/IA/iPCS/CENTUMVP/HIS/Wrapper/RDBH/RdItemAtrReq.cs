@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 using Welbetor.IA.iPCS.Platform.Infra.Common.Logger;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
@@ -51,9 +52,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
                 }
                 // Length counts UTF-16 characters, not the bytes of the later ANSI form; exactly 8
                 // characters is accepted.
-                if (value.Length > 8)
+                if (value.Length > Constants.MaxCommonBlockNameLength)
                 {
-                    ArgumentException argEx = new ArgumentException(string.Format("The length of {0} cannot exceed {1}.", "CommonName", (short)8));
+                    ArgumentException argEx = new ArgumentException(string.Format(Resource.ArgumentException_Length, "CommonName", Constants.MaxCommonBlockNameLength));
 
                     IntPtr pMethodName = IntPtr.Zero;
                     IntPtr parg = IntPtr.Zero;
@@ -114,9 +115,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
                 }
                 // Same 8-character limit as CommonName; for example "ABCDEFGH" passes and
                 // "ABCDEFGHI" throws.
-                if (value.Length > 8)
+                if (value.Length > Constants.MaxItemNameLength)
                 {
-                    ArgumentException argEx = new ArgumentException(string.Format("The length of {0} cannot exceed {1}.", "ItemName", (short)8));
+                    ArgumentException argEx = new ArgumentException(string.Format(Resource.ArgumentException_Length, "ItemName", Constants.MaxItemNameLength));
 
                     IntPtr pMethodName = IntPtr.Zero;
                     IntPtr parg = IntPtr.Zero;

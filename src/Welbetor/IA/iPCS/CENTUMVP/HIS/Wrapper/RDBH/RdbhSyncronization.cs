@@ -1,8 +1,8 @@
 using System;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.InnerCommon;
 using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.PDBH;
+using Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.Properties;
 using Welbetor.IA.iPCS.Platform.Infra.Common.Logger;
 
 namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
@@ -60,9 +60,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <returns>Error status</returns>
         private ulong getErrorCode(string methodName)
         {
-            // The method name and the runtime type name are passed along with a fixed code, so a
-            // derived type reports under its own name.
-            return BkCommon.ToErrorCode(methodName, this.GetType().Name, 65537u, true);
+            // The method name and the runtime type name are passed along with the package number,
+            // so a derived type reports under its own name.
+            return BkCommon.ToErrorCode(methodName, this.GetType().Name, Constants.PackageNumber, true);
         }
 
         /// <summary>
@@ -74,10 +74,10 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         {
             // Accepted range is 1 to 16 inclusive; zero and negative numbers are rejected as well
             // as anything above 16.
-            if (groupNo > 16
+            if (groupNo > Constants.MaxRcpGroup
                           || groupNo <= 0)
             {
-                ArgumentOutOfRangeException rdbhEx = new ArgumentOutOfRangeException("groupNo", "RDBH : Value of Recipe Group No. is out of valid range.");
+                ArgumentOutOfRangeException rdbhEx = new ArgumentOutOfRangeException("groupNo", Resource.ArgumentOutOfRangeException_RDBHRcpGroupNoOutOfRange);
 
                 // Both strings are copied to unmanaged ANSI memory because the logger takes raw
                 // sbyte pointers.
