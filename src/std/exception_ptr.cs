@@ -16,13 +16,13 @@ namespace std
         [global::System.Runtime.CompilerServices.SpecialName]
         public static void CopyNative(exception_ptr* _Ptr, exception_ptr* _Right)
         {
-            Module1.__ExceptionPtrCopy((void*)_Ptr, (void*)_Right);
+            Module1.__ExceptionPtrCopy(_Ptr, _Right);
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]
         public static void DestroyNative(exception_ptr* _Ptr)
         {
-            Module1.__ExceptionPtrDestroy((void*)_Ptr);
+            Module1.__ExceptionPtrDestroy(_Ptr);
         }
     }
 }

@@ -52,14 +52,9 @@ namespace msclr.interop
 
         private unsafe void disposeUnmanaged()
         {
-            _RdFunction* loc1;
-
-            loc1 = this.toPtr;
-            if (loc1 != null)
+            if (this.toPtr != null)
             {
-                // 320 is the native size of _RdFunction: 64 bytes of para plus 64 x 4 bytes of
-                // error codes.
-                Module1.delete((void*)loc1, 320);
+                Module1.delete(this.toPtr, sizeof(_RdFunction));
                 // Clearing the pointer makes a second Dispose a no-op.
                 this.toPtr = null;
 

@@ -57,13 +57,10 @@ namespace msclr.interop
 
         private unsafe void disposeUnmanaged()
         {
-            _RdReadReq* loc1;
-
-            loc1 = this.toPtr;
-            if (loc1 != null)
+            if (this.toPtr != null)
             {
                 // The record's size is passed to the native delete for _RdReadReq.
-                Module1.delete((void*)loc1, sizeof(_RdReadReq));
+                Module1.delete(this.toPtr, sizeof(_RdReadReq));
                 this.toPtr = null;
             }
         }

@@ -30,17 +30,17 @@ namespace msclr.interop
             IDisposable obj;
 
             //foreach each IDisposable object
-            LinkedList<Object>.Enumerator loc1 = this._clean_up_list.GetEnumerator();
-            if (loc1.MoveNext())
+            LinkedList<Object>.Enumerator enumerator = this._clean_up_list.GetEnumerator();
+            if (enumerator.MoveNext())
             {
                 do
                 {
-                    obj = loc1.Current as IDisposable;
+                    obj = enumerator.Current as IDisposable;
                     if (obj != null)
                     {
                         obj.Dispose();
                     }
-                } while (loc1.MoveNext());
+                } while (enumerator.MoveNext());
             }
         }
 

@@ -218,15 +218,13 @@ namespace msclr.interop
 
         private unsafe void ReleaseNative()
         {
-            // The pointer is copied to a local and cleared after deletion, so a second call finds
-            // null and does nothing. This covers a Dispose followed by the finalizer, or repeated
-            // Dispose calls.
-            _RdItemInfReq* toPtr = this.toPtr;
-            if (toPtr != null)
+            // The pointer is cleared after deletion, so a second call finds null and does nothing.
+            // This covers a Dispose followed by the finalizer, or repeated Dispose calls.
+            if (this.toPtr != null)
             {
                 // The size given here is passed to the sized delete and must stay matched to the
                 // native allocation.
-                Module1.delete(toPtr, sizeof(_RdItemInfReq));
+                Module1.delete(this.toPtr, sizeof(_RdItemInfReq));
                 this.toPtr = null;
             }
         }

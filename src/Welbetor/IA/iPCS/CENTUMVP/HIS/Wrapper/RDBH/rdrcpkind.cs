@@ -121,11 +121,10 @@ namespace msclr.interop
         private unsafe void ReleaseNative()
         {
             // The pointer is cleared after deletion, so repeated calls do nothing.
-            _RdRcpKind* toPtr = this.toPtr;
-            if (toPtr != null)
+            if (this.toPtr != null)
             {
                 // This size must stay matched to the native allocation of _RdRcpKind.
-                Module1.delete(toPtr, sizeof(_RdRcpKind));
+                Module1.delete(this.toPtr, sizeof(_RdRcpKind));
                 this.toPtr = null;
             }
         }
