@@ -26,10 +26,10 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         private byte dType2;
         
         /// <summary> Mixed parameter data area [8 bytes] </summary>
-        private Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.CheckData data1;
+        private CheckData data1;
 
         /// <summary> Mixed parameter data area [8 bytes] </summary>
-        private Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.CheckData data2;
+        private CheckData data2;
         #endregion
 
         #region 公開 プロパティ
@@ -50,10 +50,10 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         public byte DType2 { get { return this.dType2; } set { this.dType2 = value; } }
 
         /// <summary> Mixed parameter data area [8 bytes] sets or gets the value. </summary>
-        public Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.CheckData Data1 { get { return this.data1; } set { this.data1 = value; } }
+        public CheckData Data1 { get { return this.data1; } set { this.data1 = value; } }
 
         /// <summary> Mixed parameter data area [8 bytes] sets or gets the value. </summary>
-        public Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH.CheckData Data2 { get { return this.data2; } set { this.data2 = value; } }
+        public CheckData Data2 { get { return this.data2; } set { this.data2 = value; } }
         #endregion
 
         #region コンバーター
