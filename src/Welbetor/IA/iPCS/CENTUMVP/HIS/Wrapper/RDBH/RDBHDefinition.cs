@@ -377,14 +377,14 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// <param name="type">
         /// Type of data.
         /// </param>
-        /// <param name="otherbject">
+        /// <param name="otherObject">
         ///  Object to compare with the current instance.
         /// </param>
         /// <returns>
         /// true if the specified object is same as the current instance; otherwise, false.
         /// </returns>
         [return: MarshalAs(UnmanagedType.U1)]
-        public bool Equals(ValueTypeCode type, RdData otherbject)
+        public bool Equals(ValueTypeCode type, RdData otherObject)
         {
             // Both sides are read through the same type code, so only the bytes belonging to that
             // view are compared.
@@ -393,56 +393,56 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
                 // The other side is converted to a string through the same 16 bytes, so two slots
                 // match when their decoded strings are equal.
                 case ValueTypeCode.String16:
-                    return this.String16.Equals(otherbject.GetValueObject(type));
+                    return this.String16.Equals(otherObject.GetValueObject(type));
 
                 // Equals(object) is true only when the boxed value is also a short with the same
                 // value. The other side is boxed as a short because the same code is used.
                 case ValueTypeCode.Sint16:
-                    return this.sint16.Equals(otherbject.GetValueObject(type));
+                    return this.sint16.Equals(otherObject.GetValueObject(type));
 
                 // Status views are compared through Utility.ObjectEquals rather than the struct's
                 // own Equals.
                 case ValueTypeCode.Sint16s:
-                    return Utility.ObjectEquals(this.sint16s, otherbject.GetValueObject(type));
+                    return Utility.ObjectEquals(this.sint16s, otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Uint16:
-                    return this.uint16.Equals(otherbject.GetValueObject(type));
+                    return this.uint16.Equals(otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Uint16s:
-                    return Utility.ObjectEquals(this.uint16s, otherbject.GetValueObject(type));
+                    return Utility.ObjectEquals(this.uint16s, otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Sint32:
-                    return this.sint32.Equals(otherbject.GetValueObject(type));
+                    return this.sint32.Equals(otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Sint32s:
-                    return Utility.ObjectEquals(this.sint32s, otherbject.GetValueObject(type));
+                    return Utility.ObjectEquals(this.sint32s, otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Uint32:
-                    return this.uint32.Equals(otherbject.GetValueObject(type));
+                    return this.uint32.Equals(otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Uint32s:
-                    return Utility.ObjectEquals(this.uint32s, otherbject.GetValueObject(type));
+                    return Utility.ObjectEquals(this.uint32s, otherObject.GetValueObject(type));
 
                 // Single.Equals(object) treats NaN as equal to NaN and 0.0 as equal to -0.0, so
                 // this does not follow the == operator for those values.
                 case ValueTypeCode.Float32:
-                    return this.float32.Equals(otherbject.GetValueObject(type));
+                    return this.float32.Equals(otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Float32s:
-                    return Utility.ObjectEquals(this.float32s, otherbject.GetValueObject(type));
+                    return Utility.ObjectEquals(this.float32s, otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Float32sr:
-                    return Utility.ObjectEquals(this.float32sr, otherbject.GetValueObject(type));
+                    return Utility.ObjectEquals(this.float32sr, otherObject.GetValueObject(type));
 
                 // Double.Equals has the same NaN and signed-zero behaviour as the float case.
                 case ValueTypeCode.Float64:
-                    return this.float64.Equals(otherbject.GetValueObject(type));
+                    return this.float64.Equals(otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Float64s:
-                    return Utility.ObjectEquals(this.float64s, otherbject.GetValueObject(type));
+                    return Utility.ObjectEquals(this.float64s, otherObject.GetValueObject(type));
 
                 case ValueTypeCode.Tcs:
-                    return Utility.ObjectEquals(this.counts, otherbject.GetValueObject(type));
+                    return Utility.ObjectEquals(this.counts, otherObject.GetValueObject(type));
 
                 // NotSelected, Bcd and unknown codes always give false, even when both slots hold
                 // identical bytes.
