@@ -476,96 +476,62 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         public override int GetHashCode()
         {
-            int hash;
-            int hash1;
-            int hash2;
-            int hash3 = 0;
+            int commentHash = 0;
             if (this.itemComment != null)
             {
-                hash3 = this.itemComment.GetHashCode();
+                commentHash = this.itemComment.GetHashCode();
             }
-            hash2 = 0;
+            int nameHash = 0;
             if (this.itemName != null)
             {
-                // Reads through the property, but the field is known to be non-null here so the
-                // result is the field's hash.
-                hash2 = this.ItemName.GetHashCode();
+                nameHash = this.itemName.GetHashCode();
             }
-            hash1 = 0;
+            int unitHash = 0;
             if (this.engUnit != null)
             {
-                hash1 = this.engUnit.GetHashCode();
+                unitHash = this.engUnit.GetHashCode();
             }
-            CheckInfo[] checkInfos = this.checkInf;
-            hash = 0;
-            if (checkInfos != null)
+            int checkInfHash = 0;
+            if (this.checkInf != null)
             {
                 // Hashes the elements, so equal elements in separate arrays give the same hash,
                 // as Equals compares them.
-                foreach (CheckInfo checkInfo in checkInfos)
+                foreach (CheckInfo checkInfo in this.checkInf)
                 {
-                    hash ^= checkInfo.GetHashCode();
+                    checkInfHash ^= checkInfo.GetHashCode();
                 }
             }
-            byte accessLevel = this.accessLevel;
-            ushort num = this.array1Num;
-            ushort num1 = this.array2Num;
-            byte num2 = this.cDataType;
-            ushort num3 = this.dataControl;
-            byte num4 = this.dataConv;
-            // DataSize and DispForm are read through their properties, which return the fields
-            // unchanged.
-            byte num5 = this.DataSize;
-            byte num6 = this.dataType;
-            byte num7 = this.dblAuthentication;
-            byte num8 = this.decimalPoint;
-            byte num9 = this.DispForm;
-            byte num10 = this.dpType;
-            byte num11 = this.fcsdSize;
-            byte num12 = this.fcsdType;
-            byte num13 = this.figure;
-            byte num14 = this.format;
-            byte num15 = this.incDecMethod;
-            ushort num16 = this.menuNumber;
-            ushort num17 = this.menuTopNumber;
-            ushort num18 = this.rtnCode;
-            byte num19 = this.tableNo;
-            byte num20 = this.trendGather;
-            byte num21 = this.trendType;
-            byte num22 = this.xPosition;
-            byte num23 = this.yPosition;
             // The fields are combined with exclusive-or, so equal byte fields cancel; for example
-            // XPosition 3 and YPosition 3 contribute 0.
-            int num24 = num23.GetHashCode() ^ num22.GetHashCode();
-            int num25 = num24 ^ num21.GetHashCode();
-            int num26 = num25 ^ num20.GetHashCode();
-            int num27 = num26 ^ num19.GetHashCode();
-            int num28 = num27 ^ num18.GetHashCode();
-            int num29 = num28 ^ num17.GetHashCode();
-            int num30 = num29 ^ num16.GetHashCode();
-            int num31 = num30 ^ num15.GetHashCode();
-            int num32 = num31 ^ num14.GetHashCode();
-            int num33 = num32 ^ num13.GetHashCode();
-            int num34 = num33 ^ num12.GetHashCode();
-            int num35 = num34 ^ num11.GetHashCode();
-            int num36 = num35 ^ num10.GetHashCode();
-            int num37 = num36 ^ num9.GetHashCode();
-            int num38 = num37 ^ num8.GetHashCode();
-            int num39 = num38 ^ num7.GetHashCode();
-            int num40 = num39 ^ num6.GetHashCode();
-            int num41 = num40 ^ num5.GetHashCode();
-            int num42 = num41 ^ num4.GetHashCode();
-            int num43 = num42 ^ num3.GetHashCode();
-            int num44 = num43 ^ num2.GetHashCode();
-            int num45 = num44 ^ num1.GetHashCode();
-            int num46 = num45 ^ num.GetHashCode();
-            int num47 = num46 ^ accessLevel.GetHashCode();
-            // The four reference-type hashes go in last; null members contribute 0.
-            int hash4 = num47 ^ hash;
-            int hash5 = hash4 ^ hash1;
-            int hash6 = hash5 ^ hash2;
-            int hash7 = hash6 ^ hash3;
-            return hash7;
+            // XPosition 3 and YPosition 3 contribute 0. Null members contribute 0.
+            return this.array1Num.GetHashCode() ^
+                   this.array2Num.GetHashCode() ^
+                   this.dataType.GetHashCode() ^
+                   this.dataSize.GetHashCode() ^
+                   this.fcsdType.GetHashCode() ^
+                   this.fcsdSize.GetHashCode() ^
+                   this.figure.GetHashCode() ^
+                   this.format.GetHashCode() ^
+                   this.dispForm.GetHashCode() ^
+                   this.dpType.GetHashCode() ^
+                   this.decimalPoint.GetHashCode() ^
+                   this.xPosition.GetHashCode() ^
+                   this.yPosition.GetHashCode() ^
+                   this.incDecMethod.GetHashCode() ^
+                   this.accessLevel.GetHashCode() ^
+                   this.trendGather.GetHashCode() ^
+                   this.trendType.GetHashCode() ^
+                   this.dataConv.GetHashCode() ^
+                   this.tableNo.GetHashCode() ^
+                   this.dblAuthentication.GetHashCode() ^
+                   this.dataControl.GetHashCode() ^
+                   this.menuTopNumber.GetHashCode() ^
+                   this.menuNumber.GetHashCode() ^
+                   this.rtnCode.GetHashCode() ^
+                   this.cDataType.GetHashCode() ^
+                   checkInfHash ^
+                   unitHash ^
+                   nameHash ^
+                   commentHash;
         }
 
         /// <inheritdoc/>
