@@ -1072,49 +1072,32 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         {
             // Every field except the dummy contributes to the hash, combined by XOR so that field
             // order does not affect the result.
-            int first;
+            int commentHash;
             if (this.groupComment == null)
             {
-                first = 0;
+                commentHash = 0;
             }
             else
             {
-                first = this.GroupComment.GetHashCode();
+                commentHash = this.GroupComment.GetHashCode();
             }
 
-            int second, third, fourth, fifth, sixth, seventh, eighth, ninth, tenth, eleventh;
-            short gint = this.groupNo;
-            short aint = this.maxRcpNo;
-            // Bytes and the ushort are widened to int, so their hash is just their value. For
-            // example, id = 3 contributes 3.
-            int bint = this.id;
-            int cint = this.commentLen;
-            int dint = this.batchIDTypeKeep;
-            // The uint permission masks are cast to int without a range check. A value such as
-            // 0x80000000 becomes int.MinValue, and the hash uses those same bits.
-            int eint = (int)this.productOverview;
-            int fint = (int)this.productControl;
-            int gint1 = (int)this.recipeDataSet;
-            int hint = (int)this.productCondition;
-            int iint = (int)this.unitRcpCondition;
-            int jint = (int)this.serverChange;
-            int kint = (int)this.halfpanel;
-
             // XOR lets equal values in two fields cancel. For example, if ServerChange and
-            // HalfPanel are both 5, their combined term is 5 ^ 5 = 0.
-            eleventh = kint.GetHashCode() ^ jint.GetHashCode();
-            tenth = iint.GetHashCode() ^ eleventh;
-            ninth = hint.GetHashCode() ^ tenth;
-            eighth = gint1.GetHashCode() ^ ninth;
-            seventh = fint.GetHashCode() ^ eighth;
-            sixth = eint.GetHashCode() ^ seventh;
-            fifth = dint.GetHashCode() ^ sixth;
-            fourth = cint.GetHashCode() ^ fifth;
-            third = bint.GetHashCode() ^ fourth;
-            second = aint.GetHashCode() ^ third;
-            // The group number and recipe maximum are hashed as shorts, while the comment is
-            // hashed through its decoded text.
-            return gint.GetHashCode() ^ second ^ first;
+            // HalfPanel are both 5, their combined term is 5 ^ 5 = 0. The comment is hashed
+            // through its decoded text.
+            return this.groupNo.GetHashCode() ^
+                   this.maxRcpNo.GetHashCode() ^
+                   this.id.GetHashCode() ^
+                   this.commentLen.GetHashCode() ^
+                   this.batchIDTypeKeep.GetHashCode() ^
+                   this.productOverview.GetHashCode() ^
+                   this.productControl.GetHashCode() ^
+                   this.recipeDataSet.GetHashCode() ^
+                   this.productCondition.GetHashCode() ^
+                   this.unitRcpCondition.GetHashCode() ^
+                   this.serverChange.GetHashCode() ^
+                   this.halfpanel.GetHashCode() ^
+                   commentHash;
         }
 
         /// <inheritdoc/>
@@ -1489,46 +1472,30 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         {
             // The flag definitions and dummy arrays are left out of the hash. Only the comment and
             // the numeric fields take part.
-            int first;
+            int commentHash;
             if (this.groupComment == null)
             {
-                first = 0;
+                commentHash = 0;
             }
             else
             {
-                first = this.GroupComment.GetHashCode();
+                commentHash = this.GroupComment.GetHashCode();
             }
 
-            int second, third, fourth, fifth, sixth, seventh, eighth, ninth, tenth, eleventh;
-            short gint = this.groupNo;
-            short aint = this.maxRcpNo;
-            int bint = this.id;
-            // These are read in a different order from RdGroupInfo, but XOR does not depend on
-            // order, so the result is the same for the same field values.
-            int dint = this.batchIDTypeKeep;
-            int cint = this.commentLen;
-            int eint = (int)this.productOverview;
-            int fint = (int)this.productControl;
-            int gint1 = (int)this.recipeDataSet;
-            int hint = (int)this.productCondition;
-            int iint = (int)this.unitRcpCondition;
-            int jint = (int)this.serverChange;
-            int kint = (int)this.halfpanel;
-
-            eleventh = kint.GetHashCode() ^ jint.GetHashCode();
-            tenth = iint.GetHashCode() ^ eleventh;
-            ninth = hint.GetHashCode() ^ tenth;
-            eighth = gint1.GetHashCode() ^ ninth;
-            seventh = fint.GetHashCode() ^ eighth;
-            sixth = eint.GetHashCode() ^ seventh;
-            // Swapping the comment length and batch ID terms in this chain does not change the
-            // hash, because XOR is commutative.
-            fifth = cint.GetHashCode() ^ sixth;
-            fourth = dint.GetHashCode() ^ fifth;
-            third = bint.GetHashCode() ^ fourth;
-            second = aint.GetHashCode() ^ third;
-            // The comment text's hash is XORed in last. A null comment adds 0.
-            return gint.GetHashCode() ^ second ^ first;
+            // A null comment adds 0.
+            return this.groupNo.GetHashCode() ^
+                   this.maxRcpNo.GetHashCode() ^
+                   this.id.GetHashCode() ^
+                   this.commentLen.GetHashCode() ^
+                   this.batchIDTypeKeep.GetHashCode() ^
+                   this.productOverview.GetHashCode() ^
+                   this.productControl.GetHashCode() ^
+                   this.recipeDataSet.GetHashCode() ^
+                   this.productCondition.GetHashCode() ^
+                   this.unitRcpCondition.GetHashCode() ^
+                   this.serverChange.GetHashCode() ^
+                   this.halfpanel.GetHashCode() ^
+                   commentHash;
         }
 
         /// <inheritdoc/>

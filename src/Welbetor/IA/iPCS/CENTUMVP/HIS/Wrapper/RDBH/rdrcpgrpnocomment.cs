@@ -141,41 +141,40 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         {
             // Each string field adds 0 while its array is still null, so a default-constructed
             // value hashes to groupNo's hash alone.
-            int result14;
-            int result15;
-            int result16;
+            int server2Hash;
+            int server1Hash;
+            int commentHash;
 
             // The field is tested instead of the property because the property turns null into an
             // empty string. The result is the same either way.
             if (groupComment == null)
             {
-                result16 = 0;
+                commentHash = 0;
             }
             else
             {
-                result16 = GroupComment.GetHashCode();
+                commentHash = GroupComment.GetHashCode();
             }
             if (serverName1 == null)
             {
-                result15 = 0;
+                server1Hash = 0;
             }
             else
             {
-                result15 = ServerName1.GetHashCode();
+                server1Hash = ServerName1.GetHashCode();
             }
             if (serverName2 == null)
             {
-                result14 = 0;
+                server2Hash = 0;
             }
             else
             {
-                result14 = ServerName2.GetHashCode();
+                server2Hash = ServerName2.GetHashCode();
             }
-            short temp = groupNo;
             // The parts are combined with XOR, so equal parts cancel. For example, if ServerName1
             // and ServerName2 hold the same text, their two hashes give 0 and only groupNo and the
             // comment remain.
-            return temp.GetHashCode() ^ result14 ^ result15 ^ result16;
+            return groupNo.GetHashCode() ^ server2Hash ^ server1Hash ^ commentHash;
         }
 
         /// <inheritdoc/>
