@@ -243,86 +243,70 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         public override int GetHashCode()
         {
-            int hash;
-            int hash1;
-            int hash2;
-            int hash3;
-            int hash4;
-            int hash5;
-            int hash6;
-            int hash7 = 0;
+            int nameHash = 0;
             // Each null string contributes 0, matching the hash of a default instance.
             if (this.rcpName != null)
             {
-                hash7 = this.rcpName.GetHashCode();
+                nameHash = this.rcpName.GetHashCode();
             }
-            hash6 = 0;
+            int commentHash = 0;
             if (this.rcpComment != null)
             {
-                hash6 = this.rcpComment.GetHashCode();
+                commentHash = this.rcpComment.GetHashCode();
             }
-            hash5 = 0;
+            int productHash = 0;
             if (this.productName != null)
             {
-                hash5 = this.productName.GetHashCode();
+                productHash = this.productName.GetHashCode();
             }
-            hash4 = 0;
+            int versionHash = 0;
             if (this.version != null)
             {
-                hash4 = this.version.GetHashCode();
+                versionHash = this.version.GetHashCode();
             }
-            hash3 = 0;
+            int authorHash = 0;
             if (this.authorName != null)
             {
-                hash3 = this.authorName.GetHashCode();
+                authorHash = this.authorName.GetHashCode();
             }
-            hash2 = 0;
+            int approverHash = 0;
             if (this.approverName != null)
             {
-                hash2 = this.approverName.GetHashCode();
+                approverHash = this.approverName.GetHashCode();
             }
-            hash1 = 0;
+            int orgHash = 0;
             if (this.org != null)
             {
-                hash1 = this.org.GetHashCode();
+                orgHash = this.org.GetHashCode();
             }
-            hash = 0;
+            int statusHash = 0;
             if (this.rcpStatus != null)
             {
-                hash = this.rcpStatus.GetHashCode();
+                statusHash = this.rcpStatus.GetHashCode();
             }
-            int num = 0;
+            int unitHash = 0;
             if (this.engUnit != null)
             {
-                num = this.engUnit.GetHashCode();
+                unitHash = this.engUnit.GetHashCode();
             }
-            int hash8 = this.createTime.GetHashCode();
-            double num1 = this.rcpStdSize;
-            double hash9 = this.rcpMaxSize;
-            double num2 = this.rcpMinSize;
-            uint num3 = this.approvalDate;
-            uint hash10 = this.versionDate;
-            // ApprovalDate and VersionDate cancel out when equal; for example both 100 give 100 ^
-            // 100 = 0.
-            int num4 = hash10.GetHashCode() ^ num3.GetHashCode();
-            int num5 = num2.GetHashCode() ^ num4;
-            int num6 = hash9.GetHashCode() ^ num5;
-            int num7 = num1.GetHashCode() ^ num6;
-            // hash8 is already an int hash, and hashing an int returns the same value, so this
-            // step changes nothing.
-            int hash11 = hash8.GetHashCode() ^ num7;
-            // The string hashes are combined by exclusive-or, so two fields holding the same text
-            // cancel each other.
-            int hash12 = hash11 ^ num;
-            int hash13 = hash12 ^ hash;
-            int hash14 = hash13 ^ hash1;
-            int hash15 = hash14 ^ hash2;
-            int hash16 = hash15 ^ hash3;
-            int hash17 = hash16 ^ hash4;
-            int hash18 = hash17 ^ hash5;
-            int hash19 = hash18 ^ hash6;
-            int hash20 = hash19 ^ hash7;
-            return hash20;
+            // The parts are combined by exclusive-or, so equal parts cancel: ApprovalDate and
+            // VersionDate both 100 give 100 ^ 100 = 0, and two fields holding the same text cancel
+            // each other.
+            return this.createTime.GetHashCode() ^
+                   this.rcpStdSize.GetHashCode() ^
+                   this.rcpMaxSize.GetHashCode() ^
+                   this.rcpMinSize.GetHashCode() ^
+                   this.approvalDate.GetHashCode() ^
+                   this.versionDate.GetHashCode() ^
+                   nameHash ^
+                   commentHash ^
+                   productHash ^
+                   versionHash ^
+                   authorHash ^
+                   approverHash ^
+                   orgHash ^
+                   statusHash ^
+                   unitHash;
         }
 
         public static bool operator ==(RdRcpInfo arg1, RdRcpInfo arg2)

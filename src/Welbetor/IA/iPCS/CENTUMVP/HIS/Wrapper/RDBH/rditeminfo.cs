@@ -372,74 +372,54 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         {
             // The three string fields add 0 when their arrays are null. Otherwise they add the
             // hash of the decoded text.
-            int result29; int result30; int result31; int result32; 
+            int itemNameHash; int engUnitHash; int commentHash;
 
             if (itemName == null)
             {
-                result32 = 0;
+                itemNameHash = 0;
             }
             else
             {
-                result32 = ItemName.GetHashCode();
+                itemNameHash = ItemName.GetHashCode();
             }
             if (engUnit == null)
             {
-                result31 = 0;
+                engUnitHash = 0;
             }
             else
             {
-                result31 = EngUnit.GetHashCode();
+                engUnitHash = EngUnit.GetHashCode();
             }
             if (itemComment == null)
             {
-                result30 = 0;
+                commentHash = 0;
             }
             else
             {
-                result30 = ItemComment.GetHashCode();
+                commentHash = ItemComment.GetHashCode();
             }
-            // The dummy2 padding is left out of the hash, so padding bytes never affect it.
-            ushort temp1 = array1Num;
-            ushort temp2 = array2Num;
-
-            byte temp3 = dataType;
-            byte temp4 = dataSize;
-            byte temp5 = figure;
-            byte temp6 = format;
-            byte temp7 = dispForm;
-            byte temp8 = dpType;
-            byte temp9 = decimalPoint;
-            byte temp10 = xPosition;
-            byte temp11 = yPosition;
-            byte temp12 = incDecMethod;
-            byte temp13 = accessLevel;
-            byte temp14 = dblAuthentication;
-
-            ushort temp15 = rtnCode;
-            byte temp16 = cDataType;
-
-            // Fifteen numeric fields are folded with XOR from the last field to the first. Byte
+            // The dummy2 padding is left out of the hash, so padding bytes never affect it. Byte
             // and ushort hash to their own values, so equal values in any two fields cancel. For
             // example, figure = 4 and decimalPoint = 4 give 4 ^ 4 = 0.
-            int temp17_1 = temp16.GetHashCode() ^ temp15.GetHashCode();
-            int temp17_2 = temp14.GetHashCode() ^ temp17_1;
-            int temp17_3 = temp13.GetHashCode() ^ temp17_2;
-            int temp17_4 = temp12.GetHashCode() ^ temp17_3;
-            int temp17_5 = temp11.GetHashCode() ^ temp17_4;
-            int temp17_6 = temp10.GetHashCode() ^ temp17_5;
-            int temp17_7 = temp9.GetHashCode() ^ temp17_6;
-            int temp17_8 = temp8.GetHashCode() ^ temp17_7;
-            int temp17_9 = temp7.GetHashCode() ^ temp17_8;
-            int temp17_10 = temp6.GetHashCode() ^ temp17_9;
-            int temp17_11 = temp5.GetHashCode() ^ temp17_10;
-            int temp17_12 = temp4.GetHashCode() ^ temp17_11;
-            int temp17_13 = temp3.GetHashCode() ^ temp17_12;
-            int temp17_14 = temp2.GetHashCode() ^ temp17_13;
-
-            // The first array dimension is combined last. The order does not change the result,
-            // because XOR is order-independent.
-            result29 = temp1.GetHashCode() ^ temp17_14;
-            return result29 ^ result30 ^ result31 ^ result32;
+            return array1Num.GetHashCode() ^
+                   array2Num.GetHashCode() ^
+                   dataType.GetHashCode() ^
+                   dataSize.GetHashCode() ^
+                   figure.GetHashCode() ^
+                   format.GetHashCode() ^
+                   dispForm.GetHashCode() ^
+                   dpType.GetHashCode() ^
+                   decimalPoint.GetHashCode() ^
+                   xPosition.GetHashCode() ^
+                   yPosition.GetHashCode() ^
+                   incDecMethod.GetHashCode() ^
+                   accessLevel.GetHashCode() ^
+                   dblAuthentication.GetHashCode() ^
+                   rtnCode.GetHashCode() ^
+                   cDataType.GetHashCode() ^
+                   commentHash ^
+                   engUnitHash ^
+                   itemNameHash;
         }
 
         /// <inheritdoc/>

@@ -139,36 +139,35 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         public override int GetHashCode()
         {
             // Null arrays add 0. A non-null array is hashed through its decoded string.
-            int result33, result34, result35;
+            int itemNameHash, commonNameHash, batchIDHash;
 
             if (batchID == null)
             {
-                result35 = 0;
+                batchIDHash = 0;
             }
             else
             {
-                result35 = BatchID.GetHashCode();
+                batchIDHash = BatchID.GetHashCode();
             }
             if (commonName == null)
             {
-                result34 = 0;
+                commonNameHash = 0;
             }
             else
             {
-                result34 = CommonName.GetHashCode();
+                commonNameHash = CommonName.GetHashCode();
             }
             if (itemName == null)
             {
-                result33 = 0;
+                itemNameHash = 0;
             }
             else
             {
-                result33 = ItemName.GetHashCode();
+                itemNameHash = ItemName.GetHashCode();
             }
-            ushort temp = option;
             // XOR of the option and three string hashes. Two fields that decode to the same text
             // cancel each other.
-            return temp.GetHashCode() ^ result33 ^ result34 ^ result35;
+            return option.GetHashCode() ^ itemNameHash ^ commonNameHash ^ batchIDHash;
         }
 
         /// <summary>
