@@ -143,14 +143,12 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         public override int GetHashCode()
         {
-            int hash;
             // Null fields hash to 0, the same as the default struct, so two default instances
             // match.
-            int hash1 = this.commonName == null ? 0 : this.commonName.GetHashCode();
-            int hash2 = this.itemName == null ? 0: this.itemName.GetHashCode();
+            int commonHash = this.commonName == null ? 0 : this.commonName.GetHashCode();
+            int itemHash = this.itemName == null ? 0: this.itemName.GetHashCode();
             // Exclusive-or is symmetric, so swapping the two names gives the same hash.
-            hash = hash2 ^ hash1;
-            return hash;
+            return itemHash ^ commonHash;
         }
 
         /// <summary>

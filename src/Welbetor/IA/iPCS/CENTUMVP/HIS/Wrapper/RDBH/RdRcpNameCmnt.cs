@@ -93,17 +93,10 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         public override int GetHashCode()
         {
-            int hash;
-            int hash1;
-            byte accessLevel = this.accessLevel;
-            ushort code = this.code;
-            ushort code1 = this.subGrpID;
             // Uses the hash of the nested struct value, so it follows whatever GetHashCode that
-            // type defines.
-            hash1 = this.nameCmnt.GetHashCode() ^ code1.GetHashCode();
-            hash = code.GetHashCode() ^ hash1;
-            // Exclusive-or of four parts; code 5 with sub-group 5 cancels those two parts out.
-            return accessLevel.GetHashCode() ^ hash;
+            // type defines. Exclusive-or of four parts; code 5 with sub-group 5 cancels those two
+            // parts out.
+            return this.accessLevel.GetHashCode() ^ this.code.GetHashCode() ^ this.nameCmnt.GetHashCode() ^ this.subGrpID.GetHashCode();
         }
 
         public static bool operator ==(RdRcpNameCmnt arg1, RdRcpNameCmnt arg2)

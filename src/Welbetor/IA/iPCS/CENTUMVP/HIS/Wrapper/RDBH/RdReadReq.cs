@@ -128,10 +128,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
             // The two array words are hashed as Int16, so equal words in Array1 and Array2 cancel
             // each other in the XOR.
-            Int16 word1 = this.array1;
-            Int16 word2 = this.array2;
-
-            return word2.GetHashCode() ^ word1.GetHashCode() ^ item ^ common ^ batch;
+            return this.array2.GetHashCode() ^ this.array1.GetHashCode() ^ item ^ common ^ batch;
         }
         #endregion
 

@@ -60,18 +60,14 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         public override int GetHashCode()
         {
-            int hash;
-            int hash2 = 0;
+            int nameHash = 0;
             if (this.subGrpName != null)
             {
-                hash2 = this.subGrpName.GetHashCode();
+                nameHash = this.subGrpName.GetHashCode();
             }
-            ushort subGrpId = this.parentSubGrpID;
-            ushort subGrpId1 = this.subGrpID;
             // With exclusive-or, a node whose ID equals its parent ID gives 0 here; for example 7
             // ^ 7 = 0.
-            hash = subGrpId1.GetHashCode() ^ subGrpId.GetHashCode();
-            return hash ^ hash2;
+            return this.subGrpID.GetHashCode() ^ this.parentSubGrpID.GetHashCode() ^ nameHash;
         }
 
         public static bool operator ==(RdSubGrpNode arg1, RdSubGrpNode arg2)

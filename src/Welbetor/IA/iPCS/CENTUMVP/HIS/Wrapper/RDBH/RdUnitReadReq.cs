@@ -82,10 +82,7 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
                 item = this.itemName.GetHashCode();
             }
 
-            Int16 word1 = this.array1;
-            Int16 word2 = this.array2;
-
-            return word2.GetHashCode() ^ word1.GetHashCode() ^ item ^ common ^ unit ^ plant;
+            return this.array2.GetHashCode() ^ this.array1.GetHashCode() ^ item ^ common ^ unit ^ plant;
         }
         #endregion
 

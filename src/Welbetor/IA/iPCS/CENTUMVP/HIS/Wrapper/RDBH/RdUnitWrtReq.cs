@@ -122,50 +122,47 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
 
         public override int GetHashCode()
         {
-            int hash;
-            int hash1;
-            int hash2;
-            int hash3;
+            int plantHash;
+            int unitHash;
+            int commonHash;
+            int itemHash;
             if (this.plantName == null)
             {
-                hash3 = 0;
+                plantHash = 0;
             }
             else
             {
-                hash3 = this.plantName.GetHashCode();
+                plantHash = this.plantName.GetHashCode();
             }
 
             if (this.unitName == null)
             {
-                hash2 = 0;
+                unitHash = 0;
             }
             else
             {
-                hash2 = this.unitName.GetHashCode();
+                unitHash = this.unitName.GetHashCode();
             }
 
             if (this.commonName == null)
             {
-                hash1 = 0;
+                commonHash = 0;
             }
             else
             {
-                hash1 = this.commonName.GetHashCode();
+                commonHash = this.commonName.GetHashCode();
             }
 
             if (this.itemName == null)
             {
-                hash = 0;
+                itemHash = 0;
             }
             else
             {
-                hash = this.itemName.GetHashCode();
+                itemHash = this.itemName.GetHashCode();
             }
-            short num = this.array1;
-            short array2 = this.array2;
-            byte num1 = this.type;
             // Value is not hashed; the two array indexes cancel when equal, for example 2 ^ 2 = 0.
-            return (num1.GetHashCode() ^ array2.GetHashCode()) ^ hash ^ hash1 ^ hash2 ^ hash3 ^ num.GetHashCode();
+            return this.type.GetHashCode() ^ this.array2.GetHashCode() ^ itemHash ^ commonHash ^ unitHash ^ plantHash ^ this.array1.GetHashCode();
         }
 
         public static bool operator ==(RdUnitWrtReq arg1, RdUnitWrtReq arg2)

@@ -104,40 +104,29 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         {
             // The hash reads the raw arrays directly, so it gives the same value as the
             // null-returning getters without creating empty strings.
-            int result8; int result9; int result10;
+            int commonNameHash; int itemNameHash;
 
-            byte[] str1 = commonName;
-            if (str1 == null)
+            if (commonName == null)
             {
-                result10 = 0;
+                commonNameHash = 0;
             }
             else
             {
-                result10 = InnerCommon.DataMarshal.ByteArrayToString(str1).GetHashCode();
+                commonNameHash = InnerCommon.DataMarshal.ByteArrayToString(commonName).GetHashCode();
             }
-            byte[] str2 = itemName;
-            if (str2 == null)
+            if (itemName == null)
             {
-                result9 = 0;
+                itemNameHash = 0;
             }
             else
             {
-                result9 = InnerCommon.DataMarshal.ByteArrayToString(str2).GetHashCode();
+                itemNameHash = InnerCommon.DataMarshal.ByteArrayToString(itemName).GetHashCode();
             }
-            ushort temp1_1 = array1;
-            ushort temp1_2 = array2;
-
-            byte temp2_2 = xPosition;
-            byte temp2_1 = yPosition;
 
             // Small unsigned values hash to themselves, so positions collide easily. For example,
-            // x = 2, y = 3 gives 2 ^ 3 = 1, the same result as x = 0, y = 1.
-            int temp2 = temp2_1.GetHashCode() ^ temp2_2.GetHashCode();
-            int temp1 = temp1_2.GetHashCode() ^ temp2;
-
-            // Array indices go into the same XOR chain. Array1 = Array2 = 5 contribute 5 ^ 5 = 0.
-            result8 = temp1_1.GetHashCode() ^ temp1;
-            return result8 ^ result9 ^ result10;
+            // x = 2, y = 3 gives 2 ^ 3 = 1, the same result as x = 0, y = 1. Array indices go into
+            // the same XOR chain. Array1 = Array2 = 5 contribute 5 ^ 5 = 0.
+            return array1.GetHashCode() ^ array2.GetHashCode() ^ xPosition.GetHashCode() ^ yPosition.GetHashCode() ^ itemNameHash ^ commonNameHash;
         }
 
         /// <inheritdoc/>

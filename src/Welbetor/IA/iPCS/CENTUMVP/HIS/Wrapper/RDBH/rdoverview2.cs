@@ -97,9 +97,9 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// </summary>
         public override int GetHashCode()
         {
-            int result9 = commonName == null ? 0 : InnerCommon.DataMarshal.ByteArrayToString(commonName).GetHashCode();
-            int result10 = itemName == null ? 0 : InnerCommon.DataMarshal.ByteArrayToString(itemName).GetHashCode();
-            return array1.GetHashCode() ^ array2.GetHashCode() ^ xPosition.GetHashCode() ^ yPosition.GetHashCode() ^ result9 ^ result10;
+            int commonNameHash = commonName == null ? 0 : InnerCommon.DataMarshal.ByteArrayToString(commonName).GetHashCode();
+            int itemNameHash = itemName == null ? 0 : InnerCommon.DataMarshal.ByteArrayToString(itemName).GetHashCode();
+            return array1.GetHashCode() ^ array2.GetHashCode() ^ xPosition.GetHashCode() ^ yPosition.GetHashCode() ^ commonNameHash ^ itemNameHash;
         }
 
         /// <inheritdoc/>

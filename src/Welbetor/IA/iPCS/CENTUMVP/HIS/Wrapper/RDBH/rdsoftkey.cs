@@ -68,30 +68,26 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// </summary>
         public override int GetHashCode()
         {
-            byte[] strList2;
-            int result7;
-
-            byte[] strList1 = label;
-            if (strList1 == null)
+            int labelHash;
+            if (label == null)
             {
-                result7 = 0;
+                labelHash = 0;
             }
             else
             {
-                result7 = InnerCommon.DataMarshal.ByteArrayToString(strList1).GetHashCode();
+                labelHash = InnerCommon.DataMarshal.ByteArrayToString(label).GetHashCode();
             }
-            strList2 = action;
-            int result6;
-            if (strList2 == null)
+            int actionHash;
+            if (action == null)
             {
-                result6 = 0;
+                actionHash = 0;
             }
             else
             {
-                result6 = InnerCommon.DataMarshal.ByteArrayToString(strList2).GetHashCode();
+                actionHash = InnerCommon.DataMarshal.ByteArrayToString(action).GetHashCode();
             }
             // A key whose label and action decode to the same text hashes to 0.
-            return result6 ^ result7;
+            return actionHash ^ labelHash;
         }
 
         /// <inheritdoc/>

@@ -103,28 +103,21 @@ namespace Welbetor.IA.iPCS.CENTUMVP.HIS.Wrapper.RDBH
         /// </summary>
         public override int GetHashCode()
         {
-            int result36;
+            int commentHash;
 
             // A null comment adds 0. Otherwise the decoded text's hash is used.
-            byte[] temp = stepComment;
-            if (temp == null)
+            if (stepComment == null)
             {
-                result36 = 0;
+                commentHash = 0;
             }
             else
             {
-                result36 = InnerCommon.DataMarshal.ByteArrayToString(temp).GetHashCode();
+                commentHash = InnerCommon.DataMarshal.ByteArrayToString(stepComment).GetHashCode();
             }
-
-            ushort temp1_1 = stepNo;
-            ushort temp1_2 = stepAtr;
-            ushort temp1_3 = unitRcpNo;
 
             // The three ushort fields hash to their own values and are XORed together. For
             // example, stepNo = 1, stepAtr = 2, unitRcpNo = 3 gives 1 ^ 2 ^ 3 = 0.
-            int temp1 = temp1_3.GetHashCode() ^ temp1_2.GetHashCode();
-
-            return temp1_1.GetHashCode() ^ temp1 ^ result36;
+            return stepNo.GetHashCode() ^ stepAtr.GetHashCode() ^ unitRcpNo.GetHashCode() ^ commentHash;
         }
 
         /// <inheritdoc/>
