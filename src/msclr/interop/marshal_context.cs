@@ -74,7 +74,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdReadReq.
         /// </summary>
-        /// <param name="_from">Fastfrom a pointer to native RdReadReq</param>
+        /// <param name="_from">A pointer to the managed RdReadReq</param>
         /// <returns>A pointer to native RdReadReq</returns>
         public unsafe _RdReadReq* MarshalRdReadReq(RdReadReq* _from)
         {
@@ -87,7 +87,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdUnitReadReq.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdUnitReadReq</param>
+        /// <param name="_from">A pointer to the managed RdUnitReadReq</param>
         /// <returns>A pointer to native RdUnitReadReq</returns>
         public unsafe _RdUnitReadReq* MarshalRdUnitReadReq(RdUnitReadReq* _from)
         {
@@ -98,7 +98,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdFunction.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdFunction</param>
+        /// <param name="_from">A pointer to the managed RdFunction</param>
         /// <returns>A pointer to native RdFunction</returns>
         public unsafe _RdFunction* MarshalRdFunction(RdFunction* _from)
         {
@@ -110,7 +110,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from CheckInfo.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native CheckInfo</param>
+        /// <param name="_from">A pointer to the managed CheckInfo</param>
         /// <returns>A pointer to native CheckInfo</returns>
         public unsafe _BfhCheckInfo* MarshalCheckInfo(CheckInfo* _from)
         {
@@ -122,7 +122,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdInitReadReq.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdInitReadReq</param>
+        /// <param name="_from">A pointer to the managed RdInitReadReq</param>
         /// <returns>A pointer to native RdInitReadReq</returns>
         public unsafe _RdInitReadReq* MarshalRdInitReadReq(RdInitReadReq* _from)
         {
@@ -133,7 +133,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdItemInfoReq.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdItemInfoReq</param>
+        /// <param name="_from">A pointer to the managed RdItemInfoReq</param>
         /// <returns>A pointer to native RdItemInfoReq</returns>
         public unsafe _RdItemInfReq* MarshalRdItemInfoReq(RdItemInfoReq* _from)
         {
@@ -144,7 +144,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdUnitItemReq.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdUnitItemReq</param>
+        /// <param name="_from">A pointer to the managed RdUnitItemReq</param>
         /// <returns>A pointer to native RdUnitItemReq</returns>
         public unsafe _RdUnitItemReq* MarshalRdUnitItemReq(RdUnitItemReq* _from)
         {
@@ -155,7 +155,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdRcpKind.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdRcpKind</param>
+        /// <param name="_from">A pointer to the managed RdRcpKind</param>
         /// <returns>A pointer to native RdRcpKind</returns>
         public unsafe _RdRcpKind* MarshalRdRcpKind(RdRcpKind* _from)
         {
@@ -166,7 +166,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdBlockItem.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdBlockItem</param>
+        /// <param name="_from">A pointer to the managed RdBlockItem</param>
         /// <returns>A pointer to native RdBlockItem</returns>
         public unsafe _RdBlockItem* MarshalRdBlockItem(RdBlockItem* _from)
         {
@@ -177,7 +177,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdWriteReq.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdWriteReq</param>
+        /// <param name="_from">A pointer to the managed RdWriteReq</param>
         /// <returns>A pointer to native RdWriteReq</returns>
         public unsafe _RdWrtReq* MarshalRdWriteReq(RdWriteReq* _from)
         {
@@ -189,7 +189,7 @@ namespace msclr.interop
         /// Trans
         /// gets a pointer to native from RdItemAtrReq.
         /// </summary>
-        /// <param name="_from">FastFrom a pointer to native RdItemAtrReq</param>
+        /// <param name="_from">A pointer to the managed RdItemAtrReq</param>
         /// <returns>A pointer to native RdItemAtrReq</returns>
         public unsafe _RdItemAtrReq* MarshalRdItemAtrReq(RdItemAtrReq* _from)
         {
