@@ -71,17 +71,17 @@ namespace msclr.interop
             {
                 // Each string pointer is freed only when it is set, and is zeroed right after so
                 // it is never freed twice.
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(batchIDPtr);
+                Marshal.FreeHGlobal(batchIDPtr);
                 batchIDPtr = IntPtr.Zero;
             }
             if (commonNamePtr != IntPtr.Zero)
             {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(commonNamePtr);
+                Marshal.FreeHGlobal(commonNamePtr);
                 commonNamePtr = IntPtr.Zero;
             }
             if (itemNamePtr != IntPtr.Zero)
             {
-                System.Runtime.InteropServices.Marshal.FreeHGlobal(itemNamePtr);
+                Marshal.FreeHGlobal(itemNamePtr);
                 itemNamePtr = IntPtr.Zero;
             }
             //プロパティでの取得で使ったデータの解放 ここまで
